@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class pruebaBinding : MonoBehaviour {
+
+	public virtual void  Start (){
+	}
+}

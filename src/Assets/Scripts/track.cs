@@ -1,0 +1,10 @@
+using UnityEngine;
+
+[System.Serializable]
+public class track : MonoBehaviour {
+
+	public void  Start (){
+		
+	}
+	
+}

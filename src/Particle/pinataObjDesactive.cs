@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class pinataDesactive : MonoBehaviour {
+	
+	
+	public void Update () 
+	{
+		
+	} 
+}
