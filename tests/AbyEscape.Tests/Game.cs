@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Linq;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AbyEscape.Tests {
+	// Runs the game afresh through the Player's scenes, with a save of its own.
+	public static class Game {
+		public static string PrefsFile;
+
+		public static void Start(string scene, params (string key, int value)[] save) {
+			PrefsFile = Path.Combine(Path.GetTempPath(), "aby-" + Guid.NewGuid().ToString("N") + ".txt");
+			File.WriteAllLines(PrefsFile, save.Select(s => "int\t" + s.key + "\t" + s.value));
+			Environment.SetEnvironmentVariable("ABY_PREFS", PrefsFile);
+			Environment.SetEnvironmentVariable("ABY_CDN", null);
+			Engine.Output = null;
+			Engine.Reset();
+			Application.systemLanguage = SystemLanguage.English;
+			Player.Scenes.Register();
+			Engine.Start(scene);
+		}
+
+		// A new run of the game on the same save.
+		public static void Restart(string scene) {
+			Engine.Reset();
+			Engine.Start(scene);
+		}
+
+		public static T Find<T>(string tag) where T : Component { return (T)GameObject.FindWithTag(tag).GetComponent(typeof(T)); }
+		public static bool Printed(string line) { return Engine.Lines.Contains(line); }
+	}
+}
