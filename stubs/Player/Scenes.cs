@@ -8,10 +8,22 @@ using UnityEngine;
 namespace Player {
 	public static partial class Scenes {
 		// The build's scene list, in build order; a name without a builder is not in this build.
+		// Each part of the game registers its builders in its own file (Scenes.*.cs).
 		public static void Register() {
 			Engine.RegisterScene("firstScene", FirstScene);
-			Engine.RegisterScene("Principal-android2", null);
+			foreach (string name in new[] { "Principal-android2", "selectMundoBRIVOLIO", "resetBrivolioMode",
+				"Bosque01Batch", "Bosque03Batch", "Ciudad01Batch", "Ciudad02Batch", "Ciudad03Batch", "Ruta01Batch", "Ruta02Batch", "Ruta03Batch",
+				"NAVIDAD_kj_def01", "NAVIDAD_kj_def02", "NAVIDAD_kj_def03", "Sel_FaseMundo_main", "ScoresFinalStage" })
+				Engine.RegisterScene(name, null);
+			RegisterMenus();
+			RegisterRace();
+			RegisterStore();
+			RegisterStory();
 		}
+		static partial void RegisterMenus();
+		static partial void RegisterRace();
+		static partial void RegisterStore();
+		static partial void RegisterStory();
 
 		// ---- helpers ----
 		public static GameObject Obj(string name, GameObject parent = null, string tag = null, int layer = 0) {
