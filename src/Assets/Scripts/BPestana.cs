@@ -11,7 +11,7 @@ public class BPestana : ButtonGUI
 
     private Vector3 oldPos;
 
-    public override void Start()
+    protected override void Start()
     {
         mActive = GameObject.Find("activeP").GetComponent(typeof(activeP)) as activeP;
         scrollTouch = GameObject.Find("scrollTouch").GetComponent(typeof(guiScrollList)) as guiScrollList;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -7,6 +8,12 @@ public class ButtonGUI : MonoBehaviour
     protected virtual void Start() { }
 
     protected virtual void CustomStart() { }
+
+    protected virtual void OnEnable() { }
+
+    public virtual IEnumerator setInitPos() { yield break; }
+
+    public virtual void Update() { }
 
     public virtual void clickMeBegin() { }
 
