@@ -6,14 +6,14 @@ public class pauseForTuto01 : MonoBehaviour
 	public Transform target;
 	public int num;
 
-	private FollowNode camScript;
+	private FollowNodeBrivolio camScript;
 	private FoxfRunner foxRunner;
 
   	private StageScore scoreLocal;    
 
     	public void Start()
       	{
-      	camScript = Camera.mainCamera.transform.parent.GetComponent<FollowNode>();
+      	camScript = Camera.mainCamera.transform.parent.GetComponent<FollowNodeBrivolio>();
       	foxRunner = GameObject.FindWithTag("FoxTag").GetComponent<FoxfRunner>();
 
         	GameObject scorelocalTransform = GameObject.FindWithTag("ScoreLocal");
