@@ -57,7 +57,7 @@ public class menuDownloadPrin : MonoBehaviour {
 						if (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork) connection = true;
 						if (connection) {
 							print("descargando");
-							var www = WWW.LoadFromCacheOrDownload("http://cdn.publisher.example/abyescape/HistoriaV03Snow-android.unity3d", 1);
+							var www = WWW.LoadFromCacheOrDownload("http://cdn.melvifen.com/abyescape/HistoriaV03Snow-android.unity3d", 1);
 							text.text = "Downloading...";
 							barraGroup.SetActiveRecursively(true);
 							var a = 0;

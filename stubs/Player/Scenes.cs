@@ -61,6 +61,8 @@ namespace Player {
 			global.coinMaterial = new Material { name = "coinMaterial" };
 			global.coinTexture = new Texture { name = "coinTexture" };
 			global.coinTextureNormal = new Texture { name = "coinTextureNormal" };
+			var music = Audio(Add<ScoreManagerGlobal>("ScoreManager", null, "ScoreManager").gameObject);
+			music.loop = true;
 			Add<Camera>("Main Camera", null, "MainCamera");
 			Add<GUITexture>("Loading").transform.position = new Vector3(0.5f, 0.5f, -20);
 			Add<firstSceneInutilManager>("firstSceneInutilManager").simpleButton = Button("simpleButton", 0.5f, 0.5f, Screen.width, Screen.height);

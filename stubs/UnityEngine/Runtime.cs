@@ -153,7 +153,8 @@ namespace UnityEngine {
 		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url, version); }
 		public bool isDone {
 			get {
-				bool done = task == null || task.IsCompleted;
+				// A frame lasts 1/30 s of real time while a download is under way.
+				bool done = task == null || task.IsCompleted || task.Wait(TimeSpan.FromSeconds(Engine.FrameTime));
 				if (done && version >= 0 && error == null) Caching.cached.Add(url + "#" + version);
 				return done;
 			}
