@@ -57,7 +57,7 @@ public class menuDownloadBrivolio : MonoBehaviour {
 						if (Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork) connection = true;
 						if (connection) {
 							print("descargando");
-							var www = WWW.LoadFromCacheOrDownload("http://cdn.publisher.example/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1);
+							var www = WWW.LoadFromCacheOrDownload("http://cdn.melvifen.com/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1);
 							text.text = "Downloading...";
 							barraGroup.SetActiveRecursively(true);
 							var a = 0;

@@ -15,7 +15,8 @@ public class menuFail : MonoBehaviour {
 	public bool isTransction;
 
 	public virtual void Start() {
-		guiScroll = (guiScrollList)GameObject.FindWithTag("scrollT").GetComponent(typeof(guiScrollList));
+		var scroll = GameObject.FindWithTag("scrollT");
+		if (scroll) guiScroll = (guiScrollList)scroll.GetComponent(typeof(guiScrollList));
 		var scoreGameobject = GameObject.FindGameObjectWithTag("ScoreGlobalBRIVOLIO");
 		if (scoreGameobject) globalScoreBRIVOLIO = (scoreGlobalBRIVOLIO)scoreGameobject.GetComponent(typeof(scoreGlobalBRIVOLIO));
 		((Animation)GetComponent(typeof(Animation)))["menuPopUp"].speed = 1 / Time.timeScale;
@@ -36,7 +37,7 @@ public class menuFail : MonoBehaviour {
 					if (noCollider.Raycast(ray, out hit, 1000f)) {
 						yield return null;
 						yield return null;
-						guiScroll.focus = 0;
+						if (guiScroll) guiScroll.focus = 0;
 						isTransction = false;
 						gameObject.SetActiveRecursively(false);
 					}
@@ -50,7 +51,7 @@ public class menuFail : MonoBehaviour {
 	public virtual void failInfo() {
 		reSpeed();
 		if (isTransction) return;
-		guiScroll.focus = 10;
+		if (guiScroll) guiScroll.focus = 10;
 		isTransction = true;
 		StartCoroutine_Auto(mUpdate());
 	}
@@ -58,7 +59,7 @@ public class menuFail : MonoBehaviour {
 	public virtual void OnEnable() => failInfo();
 
 	public virtual void OnDisable() {
-		guiScroll.focus = 0;
+		if (guiScroll) guiScroll.focus = 0;
 		isTransction = false;
 	}
 

@@ -283,7 +283,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 
 
 			
-			if (touch.phase == TouchPhase.Canceled) {
+			if (touch.phase == TouchPhase.Ended) {
 				ray = cam2d.ScreenPointToRay(touch.position);
 				
 				if(snowButton.Raycast(ray, out hit, 100) && snowBTouch){
@@ -313,7 +313,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 						if(globalScoreBRIVOLIO.city != 0){
 							clickSound.Play();
 							while(clickSound.isPlaying){yield return null;}
-							if(Caching.IsVersionCached("http://cdn.example/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
+							if(Caching.IsVersionCached("http://cdn.melvifen.com/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
 								if(scoreGO) scoreGlobal.stopMusic();
 								if(isGlobalMode) globalScoreBRIVOLIO.mundoToLoad = 2;
 								Application.LoadLevel("resetBrivolioMode");
@@ -349,7 +349,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 						if(globalScoreBRIVOLIO.route != 0){
 							clickSound.Play();
 							while(clickSound.isPlaying){yield return null;}
-							if(Caching.IsVersionCached("http://cdn.example/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
+							if(Caching.IsVersionCached("http://cdn.melvifen.com/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
 								if(scoreGO) scoreGlobal.stopMusic();
 								if(isGlobalMode) globalScoreBRIVOLIO.mundoToLoad = 3;
 								Application.LoadLevel("resetBrivolioMode");
@@ -499,7 +499,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 						if(globalScoreBRIVOLIO.city != 0){
 							clickSound.Play();
 							while(clickSound.isPlaying){yield return null;}
-							if(Caching.IsVersionCached("http://cdn.example/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
+							if(Caching.IsVersionCached("http://cdn.melvifen.com/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
 								if(scoreGO) scoreGlobal.stopMusic();
 								if(isGlobalMode) globalScoreBRIVOLIO.mundoToLoad = 2;
 								Application.LoadLevel("resetBrivolioMode");
@@ -534,7 +534,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 						if(globalScoreBRIVOLIO.route != 0){
 							clickSound.Play();
 							while(clickSound.isPlaying){yield return null;}
-							if(Caching.IsVersionCached("http://cdn.example/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
+							if(Caching.IsVersionCached("http://cdn.melvifen.com/abyescape/StreamedUnlimitedV03Snow-android.unity3d", 1)){
 								if(scoreGO) scoreGlobal.stopMusic();
 								if(isGlobalMode) globalScoreBRIVOLIO.mundoToLoad = 3;
 								Application.LoadLevel("resetBrivolioMode");

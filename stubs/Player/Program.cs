@@ -66,8 +66,8 @@ namespace Player {
 			switch (direction) {
 				case "up": step = new Vector2(0, 40); break;
 				case "down": step = new Vector2(0, -40); break;
-				case "left": step = new Vector2(-40, 0); break;
-				default: step = new Vector2(40, 0); break;
+				case "left": step = new Vector2(-60, 0); break;
+				default: step = new Vector2(60, 0); break;
 			}
 			Engine.QueueTouches(new[] { new Touch { position = from, phase = TouchPhase.Began } });
 			for (int i = 1; i <= 4; i++) Engine.QueueTouches(new[] { new Touch { position = from + step * i, deltaPosition = step, phase = TouchPhase.Moved } });

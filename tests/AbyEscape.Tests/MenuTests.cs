@@ -13,6 +13,14 @@ namespace AbyEscape.Tests {
 			P.Tap("simpleButton");
 			Engine.Run(1);
 		}
+		// The world select with the forest centred (one swipe left) and the city beside it.
+		static void WorldSelect(params (string, int)[] save) {
+			MainMenu(save);
+			P.Tap("unlimitedButton");
+			Engine.Run(1);
+			P.Swipe("left");
+			Engine.Run(1);
+		}
 		static string LastScene() { return Engine.Lines.Last(l => l.StartsWith("scene")); }
 		// A download server on 127.0.0.1 that answers every GET with a few bytes.
 		static HttpListener Cdn() {
@@ -74,6 +82,64 @@ namespace AbyEscape.Tests {
 				Engine.Run(0.5f);
 			}
 			Assert.Contains("Sel_FaseMundo_main", LastScene());
+		}
+
+		[Fact]
+		public void TappingTheForestLoadsAForestRace() {
+			WorldSelect(("firstTime", 3));
+			P.Tap("bosqueButton");
+			Engine.Run(1);
+			var global = Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO");
+			Assert.Equal(1, global.mundoToLoad);
+			Assert.Equal(4, global.firstTime);
+			Assert.Matches("Bosque0[13]Batch", LastScene());
+		}
+
+		[Fact]
+		public void CityWithoutEnoughCoinsOpensTheMoreCoinsDialog() {
+			WorldSelect(("totalCoinsBRIVOLIO", 3199));
+			P.Tap("ciudadButton");
+			Engine.Run(0.5f);
+			Assert.NotNull(GameObject.Find("moreMenu"));
+			Assert.Null(GameObject.Find("sureMenu"));
+			Assert.Equal(3199, Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO").totalCoins);
+		}
+
+		[Fact]
+		public void CityBoughtWithEnoughCoinsIsSaved() {
+			WorldSelect(("totalCoinsBRIVOLIO", 5000));
+			P.Tap("ciudadButton");
+			Engine.Run(0.5f);
+			P.Tap("yesCollider");
+			Engine.Run(0.5f);
+			Assert.Null(GameObject.Find("sureMenu"));
+			Assert.Equal(1800, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
+			Assert.Equal(1, PlayerPrefs.GetInt("city"));
+		}
+
+		[Fact]
+		public void WorldsDownloadFailsIntoTheFailMenuWithoutAServer() {
+			WorldSelect(("city", 1));
+			P.Tap("ciudadButton");
+			Engine.Run(0.5f);
+			P.Tap("yesCollider");
+			Engine.Run(0.5f);
+			Assert.NotNull(GameObject.Find("failMenu"));
+			Assert.Equal(0, ((selectMundoBRIVOLIO)UnityEngine.Object.FindObjectOfType(typeof(selectMundoBRIVOLIO))).focus);
+		}
+
+		[Fact]
+		public void DownloadedWorldsPackagePlaysTheCity() {
+			WorldSelect(("city", 1), ("firstTime", 3));
+			using (var cdn = Cdn()) {
+				P.Tap("ciudadButton");
+				Engine.Run(0.5f);
+				P.Tap("yesCollider");
+				Engine.Run(1);
+				P.Tap("ciudadButton");
+				Engine.Run(1);
+			}
+			Assert.Matches("Ciudad0[123]Batch", LastScene());
 		}
 	}
 }
