@@ -45,8 +45,7 @@ namespace Player {
 			if (at == null) { Engine.Output?.Invoke("nothing to tap named " + name); return false; }
 			Engine.QueueTouches(new[] { new Touch { position = at.Value, phase = TouchPhase.Began, tapCount = 1 } });
 			Engine.QueueTouches(new[] { new Touch { position = at.Value, phase = TouchPhase.Ended, tapCount = 1 } });
-			Engine.Frame();
-			Engine.Frame();
+			Settle();
 			return true;
 		}
 		public static Vector2? TapPoint(string name) {
@@ -66,8 +65,8 @@ namespace Player {
 			switch (direction) {
 				case "up": step = new Vector2(0, 40); break;
 				case "down": step = new Vector2(0, -40); break;
-				case "left": step = new Vector2(-40, 0); break;
-				default: step = new Vector2(40, 0); break;
+				case "left": step = new Vector2(-60, 0); break;
+				default: step = new Vector2(60, 0); break;
 			}
 			Engine.QueueTouches(new[] { new Touch { position = from, phase = TouchPhase.Began } });
 			for (int i = 1; i <= 4; i++) Engine.QueueTouches(new[] { new Touch { position = from + step * i, deltaPosition = step, phase = TouchPhase.Moved } });
@@ -77,9 +76,11 @@ namespace Player {
 
 		public static void Key(KeyCode key) {
 			Engine.QueueKey(key);
-			Engine.Frame();
-			Engine.Frame();
+			Settle();
 		}
+
+		// A tap or a key runs a fifth of a second, so what it starts has taken its first steps.
+		static void Settle() { for (int i = 0; i < 6 && !Engine.QuitRequested; i++) Engine.Frame(); }
 
 		public static void Screen() {
 			Engine.Output?.Invoke("scene: " + Engine.LevelName);
