@@ -152,7 +152,7 @@ namespace StandIn {
 			if (building || g.isAsset) return;
 			var after = ActiveBehaviours(g);
 			foreach (MonoBehaviour b in before.Where(b => !after.Contains(b))) {
-				if (b.enabled) Call(b, "OnDisable", null);
+				if (b.enabled && b.awoken) Call(b, "OnDisable", null); // never enabled: no OnDisable
 				StopCoroutines(b, null);
 			}
 			foreach (MonoBehaviour b in after.Where(b => !before.Contains(b))) Wake(b);

@@ -36,7 +36,13 @@ namespace UnityEngine {
 		}
 		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
-		public static Object[] FindObjectsOfType(Type type) { return Engine.AllObjects(type).ToArray(); }
+		// As in Unity, the array is of the type asked for, so `as Camera[]` works.
+		public static Object[] FindObjectsOfType(Type type) {
+			var all = Engine.AllObjects(type).ToArray();
+			var typed = (Object[])System.Array.CreateInstance(type, all.Length);
+			all.CopyTo(typed, 0);
+			return typed;
+		}
 		public static Object FindObjectOfType(Type type) { return Engine.AllObjects(type).FirstOrDefault(); }
 	}
 

@@ -1,0 +1,64 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+namespace AbyEscape.Tests {
+	public class StoreTests {
+		// The store as the main menu opens it (Principalmanager): the prefab "Main Camera" instantiated, then its camera on.
+		// Until the main menu is in the build it opens over the splash, whose full-screen button is put aside.
+		public static storeUnlimited OpenStore(int coins) {
+			Game.Start("firstScene", ("totalCoinsBRIVOLIO", coins));
+			GameObject.Find("firstSceneInutilManager").SetActive(false);
+			Object.Instantiate(Resources.Load("Main Camera"));
+			Engine.Run(0.2f);
+			var store = Game.Find<storeUnlimited>("storeCam");
+			store.storeCam.enabled = true;
+			Engine.Run(0.5f);
+			return store;
+		}
+
+		[Fact]
+		public void MagnetBoughtOnYesThenBackClosesTheStore() {
+			OpenStore(5000);
+			Assert.Contains("text totalCoinsStore: \"005000\"", Player.Program.Texts());
+			Assert.True(Player.Program.Tap("BMagnet"));
+			Assert.True(Player.Program.Tap("yesCollider"));
+			Assert.Equal(4800, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
+			Assert.Equal(1, PlayerPrefs.GetInt("numImanPU"));
+			Engine.Run(0.2f);
+			Assert.True(Player.Program.Tap("BBack"));
+			Engine.Run(0.2f);
+			Assert.Null(GameObject.FindWithTag("storeCam"));
+			Assert.NotNull(Camera.main);
+			Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception"));
+		}
+
+		[Fact]
+		public void WithoutEnoughCoinsTheCoinsDialogLeadsToTheCoinsTab() {
+			var store = OpenStore(100);
+			Assert.True(Player.Program.Tap("BMagnet"));
+			Assert.True(GameObject.FindWithTag("coinsMenu"));
+			Assert.Null(GameObject.FindWithTag("SureMenu"));
+			Assert.True(Player.Program.Tap("moreCollider"));
+			Assert.Equal(store.coinsTransform, GameObject.Find("activeP").GetComponent<activeP>().activePest);
+			Assert.Equal(100, Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO").totalCoins);
+		}
+
+		[Fact]
+		public void BoughtShoesAreEquippedByATap() {
+			OpenStore(5000);
+			Assert.True(Player.Program.Tap("zapatillasPest"));
+			Engine.Run(0.3f);
+			Assert.True(Player.Program.Tap("BZap02"));
+			Assert.True(Player.Program.Tap("yesCollider"));
+			Engine.Run(0.2f);
+			Assert.Equal(1, PlayerPrefs.GetInt("zapatilla02"));
+			Assert.Equal(2, PlayerPrefs.GetInt("selectedZapatilla"));
+			Assert.True(Player.Program.Tap("BZap01"));
+			Assert.Equal(1, PlayerPrefs.GetInt("selectedZapatilla"));
+			Assert.True(Player.Program.Tap("BZap02"));
+			Assert.Equal(2, PlayerPrefs.GetInt("selectedZapatilla"));
+			Assert.Equal(3000, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
+		}
+	}
+}
