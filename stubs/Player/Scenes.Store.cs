@@ -76,6 +76,20 @@ namespace Player {
 				items.Add(Item(t, lists[1], shared));
 			Item(typeof(BUnlockHistory), lists[3], shared);
 
+			// the coins tab: coin packs through the app store (GetProduct listens for its catalogue), free coins
+			shared["storeListener"] = Add<GetProduct>("storeListener", child).gameObject;
+			shared["loading"] = At(Obj("loading", cam.gameObject), 0, 0, 15);
+			Add<loading>(shared["loading"]);
+			Add<Animation>(shared["loading"]);
+			shared["loading"].SetActive(false);
+			Audio(Item(typeof(BPurchase01), lists[2], shared).gameObject);
+			foreach (Type t in new[] { typeof(BPurchase02), typeof(BPurchase03), typeof(BPurchase04), typeof(BPurchase05), typeof(BPurchase06) })
+				Item(t, lists[2], shared);
+			shared["titleText"] = Cell(Text("titleText", lists[2]).gameObject);
+			Add<freeCText>(shared["titleText"]);
+			At(Item(typeof(BVideoColony), shared["titleText"], shared).gameObject, 0, 0, 0);
+			Item(typeof(BWatchVideo), lists[2], shared);
+
 			// the store tutorial: only the boost (collider08) stays touchable until it is bought
 			var tuto = Add<tutoStore>("tutoStore", child);
 			tuto.mArrow = At(Obj("mArrow", tuto.gameObject), 0, 40, 40);
@@ -96,19 +110,23 @@ namespace Player {
 			return g;
 		}
 
+		// The next row of a list (the cells are its children).
+		static GameObject Cell(GameObject g) { return At(g, 0, 120 - 23.62873f * (g.transform.parent.childCount - 1), 0); }
+
 		// One list cell: the item's button (its collider) at the next row, its inspector fields filled by kind:
 		// texts and parts as children named after the field, the dialogs and signs shared by the store.
+
 		static Component Item(Type type, GameObject list, Dictionary<string, GameObject> shared) {
-			var g = Box(At(Obj(type.Name, list), 0, 120 - 23.62873f * list.transform.childCount, 0), 150, 22);
+			var g = Box(Cell(Obj(type.Name, list)), 150, 22);
 			var item = g.AddComponent(type);
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 				object v = null;
-				if (f.FieldType == typeof(TextMesh)) v = At(Text(f.Name, g).gameObject, f.Name == "mTextMoney" ? 50 : -20, 0, -1).GetComponent<TextMesh>();
-				else if (f.FieldType == typeof(GameObject)) v = shared.ContainsKey(f.Name) ? shared[f.Name] : Obj(f.Name, g);
+				if (shared.ContainsKey(f.Name)) v = f.FieldType == typeof(GameObject) ? shared[f.Name] : (object)shared[f.Name].GetComponent(f.FieldType);
+				else if (f.FieldType == typeof(TextMesh)) v = At(Text(f.Name, g).gameObject, f.Name == "mTextMoney" ? 50 : -20, 0, -1).GetComponent<TextMesh>();
+				else if (f.FieldType == typeof(GameObject)) v = Obj(f.Name, g);
 				else if (f.FieldType == typeof(Collider)) v = g.collider;
 				else if (f.FieldType == typeof(AudioSource)) v = Audio(g);
 				else if (f.FieldType == typeof(Renderer)) v = Add<MeshRenderer>(f.Name, g);
-				else if (shared.ContainsKey(f.Name)) v = shared[f.Name].GetComponent(f.FieldType);
 				if (v != null) f.SetValue(item, v);
 			}
 			return item;

@@ -1,6 +1,6 @@
 // Stand-in for the Prime31 Amazon in-app purchasing plugin: the item data request returns the catalogue
 // asked for, but every purchase fails unpaid and nothing is ever credited. Only a test's own call to
-// AmazonIAPManager.raisePurchaseSuccessfulForTest makes a purchase succeed.
+// AmazonIAPManager.raisePurchaseSuccessfulForTest (or answerNextPurchasePaidForTest) makes a purchase succeed.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -41,7 +41,8 @@ public static class AmazonIAP
 	public static void initiatePurchaseRequest(string sku)
 	{
 		Debug.Log("AmazonIAP.initiatePurchaseRequest: " + sku);
-		AmazonIAPManager.raisePurchaseFailed();
+		if (AmazonIAPManager.paidForTest) { AmazonIAPManager.paidForTest = false; AmazonIAPManager.raisePurchaseSuccessfulForTest(new AmazonReceipt { sku = sku }); }
+		else AmazonIAPManager.raisePurchaseFailed();
 	}
 }
 
@@ -69,7 +70,14 @@ public static class AmazonIAPManager
 		purchaseFailedEvent?.Invoke();
 	}
 
-	// For tests only: nothing in the stand-in calls this.
+	// For tests only: the next purchase request is answered paid (the store answers while the game waits for it).
+	internal static bool paidForTest;
+	public static void answerNextPurchasePaidForTest()
+	{
+		paidForTest = true;
+	}
+
+	// For tests only.
 	public static void raisePurchaseSuccessfulForTest(AmazonReceipt receipt)
 	{
 		purchaseSuccessfulEvent?.Invoke(receipt);

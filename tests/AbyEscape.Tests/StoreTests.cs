@@ -60,5 +60,42 @@ namespace AbyEscape.Tests {
 			Assert.Equal(2, PlayerPrefs.GetInt("selectedZapatilla"));
 			Assert.Equal(3000, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
 		}
+
+		static scoreGlobalBRIVOLIO OpenCoinsTab() {
+			OpenStore(5000);
+			Assert.True(Player.Program.Tap("coinsTransform"));
+			Engine.Run(0.3f);
+			return Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO");
+		}
+
+		[Fact]
+		public void UnpaidCoinPackAddsNothing() {
+			var global = OpenCoinsTab();
+			Assert.True(Player.Program.Tap("BPurchase03"));
+			Assert.True(Game.Printed("AmazonIAP.initiatePurchaseRequest: com.melvifen.aby.product3"));
+			Assert.True(Game.Printed("purchaseFailedEvent"));
+			Assert.Equal(5000, global.totalCoins);
+			Assert.Equal(0, global.isInApp);
+			Assert.Null(GameObject.Find("loading"));
+		}
+
+		[Fact]
+		public void PaidAnswerAddsThePacksCoinsAndSetsIsInApp() {
+			OpenCoinsTab();
+			AmazonIAPManager.answerNextPurchasePaidForTest();
+			Assert.True(Player.Program.Tap("BPurchase01"));
+			Assert.Equal(7000, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
+			Assert.Equal(1, PlayerPrefs.GetInt("isInApp"));
+		}
+
+		[Fact]
+		public void TrailerIsWatchedAndFreeCoinsOpenTheOfferWall() {
+			var global = OpenCoinsTab();
+			Assert.True(Player.Program.Tap("BWatchVideo"));
+			Assert.True(Game.Printed("open url: http://www.youtube.com/watch?v=AMtc25i74YY"));
+			Assert.True(global.watchedTrailer);
+			Assert.True(Player.Program.Tap("BVideoColony"));
+			Assert.True(Game.Printed("W3iAndroid.showOfferWall"));
+		}
 	}
 }
