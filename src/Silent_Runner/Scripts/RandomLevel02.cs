@@ -336,6 +336,10 @@ public class RandomLevel02 : MonoBehaviour
         }
     }
 
+    public virtual void addTrack_AV(GameObject mGameObject)
+    {
+    }
+
     public virtual void addTrackCurrent(GameObject mGameObject)
     {
         for (var i = 0; i < currentTracksLenght; i++)
@@ -395,5 +399,9 @@ public class RandomLevel02 : MonoBehaviour
             temp = tracksC[i];
             Destroy(temp);
         }
+    }
+
+    public virtual void Main()
+    {
     }
 }
