@@ -54,13 +54,19 @@ namespace Player {
 		public static AudioSource Audio(GameObject g) { return Add<AudioSource>(g); }
 
 		// ---- build index 0: the splash ----
-		static void FirstScene() {
+		// The persistent scoreGlobalBRIVOLIO (tag "ScoreGlobalBRIVOLIO"), as the first scene holds it.
+		public static scoreGlobalBRIVOLIO ScoreGlobal() {
 			var global = Add<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO", null, "ScoreGlobalBRIVOLIO");
 			global.aPayVersion = false;
 			global.googleOrAmazon = 1;
 			global.coinMaterial = new Material { name = "coinMaterial" };
 			global.coinTexture = new Texture { name = "coinTexture" };
 			global.coinTextureNormal = new Texture { name = "coinTextureNormal" };
+			return global;
+		}
+
+		static void FirstScene() {
+			ScoreGlobal();
 			Add<Camera>("Main Camera", null, "MainCamera");
 			Add<GUITexture>("Loading").transform.position = new Vector3(0.5f, 0.5f, -20);
 			Add<firstSceneInutilManager>("firstSceneInutilManager").simpleButton = Button("simpleButton", 0.5f, 0.5f, Screen.width, Screen.height);

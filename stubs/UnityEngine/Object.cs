@@ -88,7 +88,10 @@ namespace UnityEngine {
 		public Component AddComponent(string className) { return AddComponent(Engine.FindType(className)); }
 		public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-		public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type); }
+		// By the script's class name, as Unity finds it: the class or one derived from it.
+		public Component GetComponent(string type) {
+			return components.FirstOrDefault(c => { for (Type t = c.GetType(); t != null; t = t.BaseType) if (t.Name == type) return !c.destroyed; return false; });
+		}
 		public Component[] GetComponents(Type type) { return components.Where(c => !c.destroyed && type.IsInstanceOfType(c)).ToArray(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component {
 			return transform.SelfAndDescendants().Where(t => includeInactive || t.gameObject.activeInHierarchy)

@@ -1,0 +1,60 @@
+using System.Linq;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+namespace AbyEscape.Tests {
+	public class RaceTests {
+		// A race on a save past the tutorial, run until the death window has counted it.
+		static DieWindow RaceToDeath(params (string, int)[] save) {
+			Game.Start("Bosque01Batch", new[] { ("firstTime", 5) }.Concat(save).ToArray());
+			var die = Game.Find<DieWindow>("CrackedScreen");
+			for (int i = 0; i < 60 * 30 && !die.isDie; i++) Engine.Frame();
+			Assert.True(die.isDie);
+			return die;
+		}
+
+		[Fact]
+		public void ARaceAddsItsCoinsAndRecordThroughTheDeathWindow() {
+			var die = RaceToDeath();
+			int coins = Game.Find<coinsCount>("PlusPunt").coins, distance = (int)Game.Find<CameraRunnerBrivolio>("RailCam").distanceRunned;
+			Assert.True(coins >= 50 && distance > 100);
+			var texts = Player.Program.Texts();
+			Assert.Contains("text coinsText: \"00" + coins + "\"", texts);
+			Assert.Contains("text SCORE_CHAL_DONE: \"done\"", texts);
+			Assert.Equal(coins + 50, PlayerPrefs.GetInt("totalCoinsBRIVOLIO"));
+			Assert.Equal(distance, PlayerPrefs.GetInt("maxDistance01BRIVOLIO"));
+			Assert.Equal(2, PlayerPrefs.GetInt("misionEstado2"));
+			Assert.True(Player.Program.Tap("runButtonCollider"));
+			Engine.Run(1.5f);
+			Assert.Contains(Engine.Lines, l => l.Contains("resetBrivolioMode"));
+		}
+
+		[Fact]
+		public void ABetterRecordIsKept() {
+			RaceToDeath(("maxDistance01BRIVOLIO", 5000));
+			Assert.Equal(5000, PlayerPrefs.GetInt("maxDistance01BRIVOLIO"));
+			Assert.False(Game.Find<DieWindow>("CrackedScreen").highScore.active);
+		}
+
+		[Fact]
+		public void SwipeUpJumpsAndSwipeDownSlides() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
+			Engine.Run(2);
+			var fox = Game.Find<FoxfRunnerBrivolio>("FoxTag");
+			Transform node = fox.transform.Find("Collision_Node");
+			float ground = node.position.y, top = ground;
+			Player.Program.Swipe("up");
+			Assert.True(fox.saltando);
+			for (int i = 0; i < 20; i++) { Engine.Frame(); top = Mathf.Max(top, node.position.y); }
+			Assert.True(top > ground + 0.5f);
+			Engine.Run(1);
+			Assert.False(fox.saltando);
+			Player.Program.Swipe("down");
+			Assert.True(fox.isDown);
+			Assert.True(Physics.GetIgnoreLayerCollision(8, 21));
+			Engine.Run(1);
+			Assert.False(fox.isDown);
+		}
+	}
+}
