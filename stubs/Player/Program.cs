@@ -28,7 +28,7 @@ namespace Player {
 					case "tap": Tap(arg); i++; break;
 					case "swipe": Swipe(arg); i++; break;
 					case "key": Key((KeyCode)Enum.Parse(typeof(KeyCode), arg, true)); i++; break;
-					case "tilt": Input.acceleration = new Vector3(Num(arg), 0, 0); i++; break;
+					case "tilt": Input.acceleration = new Vector3(0, -Num(arg), 0); i++; break; // the phone held sideways, tilted X to the right
 					case "wait": Engine.Run(Num(arg)); i++; break;
 					default: Console.Error.WriteLine("unknown step: " + step); return 2;
 				}

@@ -54,7 +54,8 @@ namespace Player {
 		public static AudioSource Audio(GameObject g) { return Add<AudioSource>(g); }
 
 		// ---- build index 0: the splash ----
-		static void FirstScene() {
+		// The persistent scoreGlobalBRIVOLIO (tag "ScoreGlobalBRIVOLIO"), as the first scene holds it.
+		public static scoreGlobalBRIVOLIO ScoreGlobal() {
 			var global = Add<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO", null, "ScoreGlobalBRIVOLIO");
 			global.aPayVersion = false;
 			global.googleOrAmazon = 1;
@@ -64,6 +65,11 @@ namespace Player {
 			Add<androidCBManager>(global.gameObject);
 			var music = Audio(Add<ScoreManagerGlobal>("ScoreManager", null, "ScoreManager").gameObject);
 			music.loop = true;
+			return global;
+		}
+
+		static void FirstScene() {
+			ScoreGlobal();
 			Add<Camera>("Main Camera", null, "MainCamera");
 			Add<GUITexture>("Loading").transform.position = new Vector3(0.5f, 0.5f, -20);
 			Add<firstSceneInutilManager>("firstSceneInutilManager").simpleButton = Button("simpleButton", 0.5f, 0.5f, Screen.width, Screen.height);

@@ -20,24 +20,19 @@ namespace Boo.Lang.Runtime {
 }
 
 namespace UnityScript.Lang {
-	public class Array : IEnumerable {
-		readonly List<object> items = new List<object>();
+	public class Array : CollectionBase {
 		public Array() { }
-		public Array(IEnumerable items) { foreach (object o in items) this.items.Add(o); }
-		public Array(params object[] items) { this.items.AddRange(items); }
-		public int length { get { return items.Count; } }
-		public int Count { get { return items.Count; } }
-		public object this[int i] { get { return items[i]; } set { while (items.Count <= i) items.Add(null); items[i] = value; } }
-		public void Add(object o) { items.Add(o); }
-		public int Push(object o) { items.Add(o); return items.Count; }
-		public object Pop() { if (items.Count == 0) return null; object o = items[items.Count - 1]; items.RemoveAt(items.Count - 1); return o; }
-		public object Shift() { if (items.Count == 0) return null; object o = items[0]; items.RemoveAt(0); return o; }
-		public int Unshift(object o, params object[] more) { items.InsertRange(0, new[] { o }.Concat(more)); return items.Count; }
-		public void RemoveAt(int i) { items.RemoveAt(i); }
-		public void Remove(object o) { items.Remove(o); }
-		public void Clear() { items.Clear(); }
-		public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
-		public static implicit operator object[](Array a) { return a.items.ToArray(); }
+		public Array(IEnumerable items) { foreach (object o in items) InnerList.Add(o); }
+		public Array(params object[] items) { InnerList.AddRange(items); }
+		public int length { get { return Count; } }
+		public object this[int i] { get { return InnerList[i]; } set { while (Count <= i) InnerList.Add(null); InnerList[i] = value; } }
+		public void Add(object o) { InnerList.Add(o); }
+		public int Push(object o) { return InnerList.Add(o) + 1; }
+		public object Pop() { if (Count == 0) return null; object o = InnerList[Count - 1]; InnerList.RemoveAt(Count - 1); return o; }
+		public object Shift() { if (Count == 0) return null; object o = InnerList[0]; InnerList.RemoveAt(0); return o; }
+		public int Unshift(object o, params object[] more) { InnerList.InsertRange(0, new[] { o }.Concat(more).ToList()); return Count; }
+		public void Remove(object o) { InnerList.Remove(o); }
+		public static implicit operator object[](Array a) { return a.InnerList.ToArray(); }
 	}
 
 	public static class Extensions {
