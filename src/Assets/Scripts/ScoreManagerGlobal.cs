@@ -11,10 +11,10 @@ public class ScoreManagerGlobal : MonoBehaviour {
 	public int scenePuntuacion;
 	public int sceneZapasScore;
 	public bool newRecord;
-	public bool numFantasma;
-	public bool numIman;
-	public bool numEscudo;
-	public bool turbo;
+	public bool numFantasma = true;
+	public bool numIman = true;
+	public bool numEscudo = true;
+	public bool turbo = true;
 	public bool showTurboEscene;
 	public bool showFantasmaEscene;
 	public bool showEscudoEscene;

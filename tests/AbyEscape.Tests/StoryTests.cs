@@ -1,0 +1,51 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+using P = Player.Program;
+
+namespace AbyEscape.Tests {
+	public class StoryTests {
+		// Stage 1 with its shoes picked up (as the stage's shoe triggers would), finished, and its results counted.
+		static void FinishStage1(int shoes, params (string, int)[] save) {
+			Game.Start("1scene", save);
+			Engine.Run(1);
+			var stage = Game.Find<StageScore>("ScoreLocal");
+			for (int i = 0; i < shoes; i++) { stage.ZapatillaConseguida(); stage.zapatillas++; }
+			stage.StartCoroutine(stage.FinishStage());
+			Engine.Run(12);
+			Assert.Equal("ScoresFinalStage", Engine.LevelName);
+		}
+
+		[Fact]
+		public void AFinishedStageSavesItsStarsAndNewRecord() {
+			FinishStage1(10);
+			Assert.Contains("text puntacionText: \"0550\"", P.Texts());
+			Assert.Equal(550, PlayerPrefs.GetInt("puntuacion1scene"));
+			Assert.Equal(5, PlayerPrefs.GetInt("estrellas1scene"));
+		}
+
+		[Fact]
+		public void ALowerScoreKeepsTheBestScoreAndItsStars() {
+			FinishStage1(10, ("puntuacion1scene", 600), ("estrellas1scene", 4));
+			Assert.Contains("text numZapText: \"x 10/10\"", P.Texts());
+			Assert.Equal(600, PlayerPrefs.GetInt("puntuacion1scene"));
+			Assert.Equal(4, PlayerPrefs.GetInt("estrellas1scene"));
+		}
+
+		[Fact]
+		public void ShieldButtonShieldsTheRunningFoxForAWhile() {
+			Game.Start("1scene");
+			Engine.Run(1);
+			var fox = Game.Find<FoxfRunner>("FoxTag");
+			Transform node = fox.transform.Find("Collision_Node");
+			float z = node.position.z;
+			Assert.True(P.Tap("button3"));
+			Assert.True(fox.escudo && GameObject.FindWithTag("EscudoFox") != null);
+			Assert.False(Game.Find<StageScore>("ScoreLocal").numEscudo);
+			Assert.Equal("escudoDisable", GameObject.Find("button3").guiTexture.texture.name);
+			Engine.Run(10);
+			Assert.False(fox.escudo);
+			Assert.True(node.position.z > z + 100);
+		}
+	}
+}
