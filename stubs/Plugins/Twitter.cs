@@ -16,6 +16,7 @@ public static class TwitterAndroidManager
 
 	internal static void raiseLoginDidFail(string error)
 	{
+		Debug.Log("TwitterAndroidManager.loginDidFailEvent: " + error);
 		loginDidFailEvent?.Invoke(error);
 	}
 

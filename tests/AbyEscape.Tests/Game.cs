@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -19,6 +20,8 @@ namespace AbyEscape.Tests {
 			Environment.SetEnvironmentVariable("ABY_CDN", null);
 			Engine.Output = null;
 			Engine.Reset();
+			// A new launch: no handler left on the plugins' events by the scripts of an earlier test.
+			foreach (FieldInfo f in typeof(FacebookManager).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))) f.SetValue(null, null);
 			Application.systemLanguage = SystemLanguage.English;
 			Player.Scenes.Register();
 			Engine.Start(scene);
