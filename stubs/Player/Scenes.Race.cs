@@ -61,17 +61,17 @@ namespace Player {
 				"estrellado_castor", "estrellado2_castor", "estrellado_rana", "estrellado2_rana", "estrellado_foca", "estrellado2_foca",
 				"estrellado_trump", "estrellado_sephard" })
 				Audio(Obj(s, sounds));
-			var music = Add<musicBrivolio>("music");
+			var music = Add<musicBrivolio>("music", null, "musicBRIVOLIO");
 			music.music1 = Audio(Obj("music1", music.gameObject));
 			music.music2 = Audio(Obj("music2", music.gameObject));
-			foreach (string t in new[] { "turboEff", "boostPLOW", "simpleBoost", "extralife", "excl01", "pinataObj" }) Obj(t, null, t);
-			Add<pinata>("pinataScript", null, "pinataScript");
+			foreach (string t in new[] { "turboEff", "boostPLOW", "simpleBoost", "extralife", "excl01" }) Obj(t, null, t);
 			var coins = Add<coinsCount>("coinsCount", null, "PlusPunt");
 			coins.sharedMat = Add<MeshRenderer>(Obj("sharedMat", coins.gameObject));
 			coins.sharedMat.sharedMaterial.shader = Shader.Find("Mobile/Particles/Alpha Blended");
 			Digits(coins.gameObject, "Num_ComboS0", "Centenas", "Decenas", "Unidades");
 			Digits(Add<DistanceRunned>("DistanceRunned").gameObject, "Num_Punto0", "Millares", "Centenas", "Decenas", "Unidades");
 			DieWindow(snow);
+			PowerUps(snow);
 		}
 
 		static void Fox(bool snow) {
@@ -124,7 +124,6 @@ namespace Player {
 			pu.turboPU = PowerUp("turboPU"); pu.agilityPU = PowerUp("agilityPU");
 			return level;
 		}
-		static GameObject PowerUp(string name) { return Engine.Prefab(() => Obj(name)); }
 
 		// The start piece, the two speed pieces and a pool of pieces for each tag, all under "baseTracks".
 		static void Tracks(RandomLevel02 level, params string[] pools) {
@@ -134,6 +133,7 @@ namespace Player {
 			Piece("emptySpeed2", bases, "emptySpeed2", 0, false, true);
 			foreach (string tag in pools)
 				for (int i = 0; i < PoolSize; i++) Piece(tag + "_" + i, bases, tag, CoinsPerPiece, i % 2 == 0, tag != "bs01" && i % 2 == 1, i % 3 == 0);
+			OnTrack();
 		}
 
 		// A plain piece of track, PieceLength long from its "ref1" to its "ref2", with a floor, and on it coins in a row,

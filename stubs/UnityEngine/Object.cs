@@ -176,11 +176,13 @@ namespace UnityEngine {
 			set {
 				Vector3 p = position;
 				Quaternion r = rotation;
+				var before = Engine.ActiveBehaviours(gameObject); // a new parent may activate or deactivate it, as in Unity
 				if (parentT != null) parentT.children.Remove(this);
 				parentT = value;
 				if (value != null) value.children.Add(this);
 				position = p;
 				rotation = r;
+				Engine.ActivationChanged(gameObject, before);
 			}
 		}
 		public Transform root { get { return parentT == null ? this : parentT.root; } }
