@@ -116,7 +116,7 @@ namespace Player {
 			pin.pauseButton = GameObject.Find("pauseButton");
 			pin.ghost = Obj("ghost", game);
 			var energy = GameObject.FindWithTag("Energy");
-			pin.barra1 = Add<MeshRenderer>(Obj("barra1", energy));
+			pin.barra1 = GameObject.Find("barraEnergy").renderer; // the energy bar, under the pause button's name
 			pin.barrafondo = Add<MeshRenderer>(Obj("barrafondo", energy));
 			pin.mCoins = GameObject.FindWithTag("PlusPunt").GetComponent<coinsCount>();
 			pin.distance = GameObject.Find("DistanceRunned").GetComponent<DistanceRunned>();

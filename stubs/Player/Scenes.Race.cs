@@ -212,9 +212,7 @@ namespace Player {
 			d.misionCump = Obj("misionCump", g);
 			d.leaderGO = Obj("leaderGO", g);
 			d.leader = Add<LeaderBoardDieWin>(d.leaderGO);
-			d.pauseButton = Obj("pauseButton");
-			d.pauseScript = Add<pauseMenuBRIVOLIO>("pauseScript");
-			d.pauseScript.enabled = false;
+			Pause(d);
 			d.misionComplete = Obj("misionComplete", g);
 			d.particle = Add<ParticleEmitter>("particle", g);
 			d.premio1 = Obj("premio1", d.misionComplete); d.premio2 = Obj("premio2", d.misionComplete); d.premio3 = Obj("premio3", d.misionComplete);
