@@ -35,6 +35,7 @@ public class AdelantaCoches : UnityEngine.MonoBehaviour
 	public virtual void StartLanzar()
 	{
 		nextCoche = true;
+		StartCoroutine(LanzarCoche());
 	}
 
 	public virtual System.Collections.IEnumerator LanzarCoche()

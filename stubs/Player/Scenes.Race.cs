@@ -17,6 +17,7 @@ namespace Player {
 				Engine.RegisterScene("Ruta0" + n + "Batch", () => Race(3));
 				Engine.RegisterScene("NAVIDAD_kj_def0" + n, SnowRace);
 			}
+			RegisterObstacles();
 		}
 
 		// ---- a world on RandomLevel02 ----
@@ -30,9 +31,7 @@ namespace Player {
 		static void SnowRace() {
 			RaceCommon(4, true);
 			var level = Generator<RandomLevel02Navidad>();
-			level.enemyMotor = Obj("enemyMotor");
-			level.aLaPlanchaTrigger = Obj("aLaPlanchaTrigger");
-			level.finishPlanchaTrigger = Obj("finishPlanchaTrigger");
+			SnowEvents(level);
 			Tracks(level, "bs01", "bs02", "bs03", "bsav");
 			Piece("emptyTuto", GameObject.FindWithTag("baseTracks"), "emptyTuto", CoinsPerPiece, false, false);
 		}
@@ -129,7 +128,7 @@ namespace Player {
 		// The start piece, the two speed pieces and a pool of pieces for each tag, all under "baseTracks".
 		static void Tracks(RandomLevel02 level, params string[] pools) {
 			var bases = GameObject.FindWithTag("baseTracks") ?? Obj("baseTracks", null, "baseTracks");
-			Piece("emptyTrack", bases, "emptyTrack", CoinsPerPiece, false, false);
+			FirstPiece(Piece("emptyTrack", bases, "emptyTrack", CoinsPerPiece, false, false));
 			Piece("emptySpeed", bases, "emptySpeed", 0, false, true);
 			Piece("emptySpeed2", bases, "emptySpeed2", 0, false, true);
 			foreach (string tag in pools)

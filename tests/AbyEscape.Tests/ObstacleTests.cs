@@ -1,0 +1,36 @@
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+namespace AbyEscape.Tests {
+	public class ObstacleTests {
+		static FoxfRunnerBrivolio Race(string kind, float seconds, bool shield = false) {
+			Game.Start("Race+" + kind, ("firstTime", 5));
+			var fox = Game.Find<FoxfRunnerBrivolio>("FoxTag");
+			fox.escudo = shield;
+			Engine.Run(seconds);
+			return fox;
+		}
+
+		[Fact]
+		public void AnEnemyCrashesTheFoxUnlessTheShieldPushesItAway() {
+			var fox = Race("Enemigo1", 4);
+			Assert.True(fox.placaje && fox.isChoqueMalo1);
+			fox = Race("Enemigo1", 3.3f, true);
+			Assert.False(fox.placaje);
+			Assert.True(GameObject.Find("emptyTrack/Enemigo1/Capsule").transform.position.x > 30);
+			Engine.Run(2);
+			Assert.Equal(1, Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO").malos);
+		}
+
+		[Fact]
+		public void CrossingItsTriggerRollsTheLogsThatCrashTheFox() {
+			var fox = Race("Desparrame", 2);
+			Transform log = GameObject.Find("emptyTrack/Desparrame/Desparrame").transform.Find("Tronco");
+			Assert.False(log.gameObject.active);
+			Engine.Run(1);
+			Assert.True(log.gameObject.active && log.position.x < 2);
+			Assert.True(fox.placaje);
+		}
+	}
+}
