@@ -31,14 +31,18 @@ namespace Player {
 		// The start piece, with the chosen kind on it.
 		static GameObject FirstPiece(GameObject start) {
 			if (firstKind == null) return start;
-			start.transform.Find("ref2").localPosition = new Vector3(0, 0, 3 * PieceLength);
-			Transform floor = start.transform.Find("floor");
-			floor.localPosition = new Vector3(0, -0.5f, 1.5f * PieceLength);
-			floor.collider.size = new Vector3(10, 1, 3 * PieceLength);
+			Lengthen(start, 3 * PieceLength);
 			var g = Obj(firstKind, start);
 			Kinds[firstKind](g);
 			g.transform.localPosition = new Vector3(0, 0, KindAt);
 			return start;
+		}
+
+		static void Lengthen(GameObject piece, float length) {
+			piece.transform.Find("ref2").localPosition = new Vector3(0, 0, length);
+			Transform floor = piece.transform.Find("floor");
+			floor.localPosition = new Vector3(0, -0.5f, length / 2);
+			floor.collider.size = new Vector3(10, 1, length);
 		}
 
 		// A box collider at a place of its parent (world-axis size).
@@ -196,7 +200,9 @@ namespace Player {
 			moto.motoSound = Audio(Obj("motoSound", moto.gameObject)); moto.xplosionSound = Audio(Obj("xplosionSound", moto.gameObject));
 			moto.enemyLanzaSound = Audio(Obj("enemyLanzaSound", moto.gameObject)); moto.maloCrowdSound = Audio(Obj("maloCrowdSound", moto.gameObject));
 			moto.ouchSound = Audio(Obj("ouchSound", moto.gameObject));
-			moto.dialog01 = Dialog("dialog01", null);
+			moto.dialog01 = Dialog("dialog01", GameObject.FindWithTag("GUICam"));
+			Sign("snowText08", moto.dialog01);
+			moto.dialog01.SetActive(false);
 			for (int i = 0; i < 6; i++) Add<Animation>("maloObject", null, "maloObjects");
 			for (int i = 0; i < 3; i++) Add<Animation>("obsAparece", null, "obsAparece");
 			level.enemyMotor = fox.maloMotoTrigger = Obj("enemyMotor");

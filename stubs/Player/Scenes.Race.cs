@@ -33,7 +33,7 @@ namespace Player {
 			var level = Generator<RandomLevel02Navidad>();
 			SnowEvents(level);
 			Tracks(level, "bs01", "bs02", "bs03", "bsav");
-			Piece("emptyTuto", GameObject.FindWithTag("baseTracks"), "emptyTuto", CoinsPerPiece, false, false);
+			Tutorial(Piece("emptyTuto", GameObject.FindWithTag("baseTracks"), "emptyTuto", CoinsPerPiece, false, false));
 		}
 
 		// The objects of both worlds: the persistent scores if missing, the fox, the cameras, the HUD, the sounds and the death window.

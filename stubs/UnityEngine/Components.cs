@@ -153,9 +153,9 @@ namespace UnityEngine {
 				if (motion[i] == 0) continue;
 				Vector3 before = transform.position, step = Vector3.zero;
 				step[i] = motion[i];
-				transform.position = before + step;
+				transform.position = before + step + (i == 1 && motion.y < 0 ? Vector3.down * 0.002f : Vector3.zero); // a skin: a slow step down still meets the ground
 				var blocking = Physics.Overlapping(this).Where(c => !c.isTrigger).ToList();
-				if (blocking.Count == 0) continue;
+				if (blocking.Count == 0) { transform.position = before + step; continue; }
 				foreach (Collider c in blocking) hits.Add(new ControllerColliderHit { collider = c, controller = this, moveDirection = motion.normalized });
 				Vector3 p = transform.position;
 				if (i == 1 && motion.y < 0) { p.y = blocking.Max(c => c.Max.y) - (Min.y - p.y) + 0.001f; flags |= CollisionFlags.Below; }
