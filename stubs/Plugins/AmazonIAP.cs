@@ -5,41 +5,33 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class AmazonItem
-{
+public class AmazonItem {
 	public string sku;
 
-	public override string ToString()
-	{
+	public override string ToString() {
 		return "<AmazonItem> sku: " + sku;
 	}
 }
 
-public class AmazonReceipt
-{
+public class AmazonReceipt {
 	public string sku;
 
-	public override string ToString()
-	{
+	public override string ToString() {
 		return "<AmazonReceipt> sku: " + sku;
 	}
 }
 
-public static class AmazonIAP
-{
-	public static void initiateItemDataRequest(string[] skus)
-	{
+public static class AmazonIAP {
+	public static void initiateItemDataRequest(string[] skus) {
 		Debug.Log("AmazonIAP.initiateItemDataRequest: " + string.Join(", ", skus));
 		List<AmazonItem> items = new List<AmazonItem>();
-		foreach (string sku in skus)
-		{
+		foreach (string sku in skus) {
 			items.Add(new AmazonItem { sku = sku });
 		}
 		AmazonIAPManager.raiseItemDataRequestFinished(new List<string>(), items);
 	}
 
-	public static void initiatePurchaseRequest(string sku)
-	{
+	public static void initiatePurchaseRequest(string sku) {
 		Debug.Log("AmazonIAP.initiatePurchaseRequest: " + sku);
 		if (AmazonIAPManager.paidForTest) { AmazonIAPManager.paidForTest = false; AmazonIAPManager.raisePurchaseSuccessfulForTest(new AmazonReceipt { sku = sku }); }
 		else AmazonIAPManager.raisePurchaseFailed();
@@ -48,8 +40,7 @@ public static class AmazonIAP
 
 // Some events below are subscribed to by the game but never raised by this stand-in.
 #pragma warning disable CS0067
-public static class AmazonIAPManager
-{
+public static class AmazonIAPManager {
 	public static event Action itemDataRequestFailedEvent;
 	public static event Action<List<string>, List<AmazonItem>> itemDataRequestFinishedEvent;
 	public static event Action purchaseFailedEvent;
@@ -60,26 +51,22 @@ public static class AmazonIAPManager
 	public static event Action<string> onGetUserIdResponseEvent;
 #pragma warning restore CS0067
 
-	internal static void raiseItemDataRequestFinished(List<string> unavailableSkus, List<AmazonItem> availableItems)
-	{
+	internal static void raiseItemDataRequestFinished(List<string> unavailableSkus, List<AmazonItem> availableItems) {
 		itemDataRequestFinishedEvent?.Invoke(unavailableSkus, availableItems);
 	}
 
-	internal static void raisePurchaseFailed()
-	{
+	internal static void raisePurchaseFailed() {
 		purchaseFailedEvent?.Invoke();
 	}
 
 	// For tests only: the next purchase request is answered paid (the store answers while the game waits for it).
 	internal static bool paidForTest;
-	public static void answerNextPurchasePaidForTest()
-	{
+	public static void answerNextPurchasePaidForTest() {
 		paidForTest = true;
 	}
 
 	// For tests only.
-	public static void raisePurchaseSuccessfulForTest(AmazonReceipt receipt)
-	{
+	public static void raisePurchaseSuccessfulForTest(AmazonReceipt receipt) {
 		purchaseSuccessfulEvent?.Invoke(receipt);
 	}
 }

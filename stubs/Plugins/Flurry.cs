@@ -2,25 +2,20 @@
 // and sends nothing anywhere.
 using UnityEngine;
 
-public static class FlurryAndroid
-{
-	public static void onStartSession(string apiKey)
-	{
+public static class FlurryAndroid {
+	public static void onStartSession(string apiKey) {
 		Debug.Log("Flurry.onStartSession");
 	}
 
-	public static void onEndSession()
-	{
+	public static void onEndSession() {
 		Debug.Log("Flurry.onEndSession");
 	}
 
-	public static void logEvent(string eventName)
-	{
+	public static void logEvent(string eventName) {
 		Debug.Log("Flurry.logEvent: " + eventName);
 	}
 
-	public static void logEvent(string eventName, bool isTimed)
-	{
+	public static void logEvent(string eventName, bool isTimed) {
 		Debug.Log("Flurry.logEvent: " + eventName);
 	}
 }

@@ -4,26 +4,21 @@
 using System;
 using UnityEngine;
 
-public class GooglePurchase
-{
+public class GooglePurchase {
 	public string productId;
 
-	public override string ToString()
-	{
+	public override string ToString() {
 		return "<GooglePurchase> productId: " + productId;
 	}
 }
 
-public static class GoogleIAB
-{
-	public static void init(string publicKey)
-	{
+public static class GoogleIAB {
+	public static void init(string publicKey) {
 		Debug.Log("GoogleIAB.init");
 		GoogleIABManager.raiseBillingSupported();
 	}
 
-	public static void purchaseProduct(string sku)
-	{
+	public static void purchaseProduct(string sku) {
 		Debug.Log("GoogleIAB.purchaseProduct: " + sku);
 		GoogleIABManager.raisePurchaseFailed("no payment in this build: " + sku);
 	}
@@ -31,8 +26,7 @@ public static class GoogleIAB
 
 // Some events below are subscribed to by the game but never raised by this stand-in.
 #pragma warning disable CS0067
-public static class GoogleIABManager
-{
+public static class GoogleIABManager {
 	public static event Action billingSupportedEvent;
 	public static event Action<string> billingNotSupportedEvent;
 	public static event Action<string, string> purchaseCompleteAwaitingVerificationEvent;
@@ -42,19 +36,16 @@ public static class GoogleIABManager
 	public static event Action<string> consumePurchaseFailedEvent;
 #pragma warning restore CS0067
 
-	internal static void raiseBillingSupported()
-	{
+	internal static void raiseBillingSupported() {
 		billingSupportedEvent?.Invoke();
 	}
 
-	internal static void raisePurchaseFailed(string error)
-	{
+	internal static void raisePurchaseFailed(string error) {
 		purchaseFailedEvent?.Invoke(error);
 	}
 
 	// For tests only: nothing in the stand-in calls this.
-	public static void raisePurchaseSucceededForTest(GooglePurchase purchase)
-	{
+	public static void raisePurchaseSucceededForTest(GooglePurchase purchase) {
 		purchaseSucceededEvent?.Invoke(purchase);
 	}
 }

@@ -2,39 +2,29 @@
 // it prints what was asked and answers with the callback's OnCancel.
 using UnityEngine;
 
-namespace Gree.Unity
-{
-	public abstract class BasicCallback
-	{
-		public virtual void OnSucceed()
-		{
+namespace Gree.Unity {
+	public abstract class BasicCallback {
+		public virtual void OnSucceed() {
 		}
 
-		public virtual void OnError()
-		{
+		public virtual void OnError() {
 		}
 
-		public virtual void OnCancel()
-		{
+		public virtual void OnCancel() {
 		}
 	}
 
-	public static class UnityToNativeSocial
-	{
-		public static void DialogShareOnFacebook(string title, string caption, string message, string imageUrl, string linkUrl, BasicCallback callback)
-		{
+	public static class UnityToNativeSocial {
+		public static void DialogShareOnFacebook(string title, string caption, string message, string imageUrl, string linkUrl, BasicCallback callback) {
 			Debug.Log("Gree.DialogShareOnFacebook: " + message);
-			if (callback != null)
-			{
+			if (callback != null) {
 				callback.OnCancel();
 			}
 		}
 
-		public static void DialogShareOnTwitter(string title, string caption, string message, string imageUrl, string linkUrl, BasicCallback callback)
-		{
+		public static void DialogShareOnTwitter(string title, string caption, string message, string imageUrl, string linkUrl, BasicCallback callback) {
 			Debug.Log("Gree.DialogShareOnTwitter: " + message);
-			if (callback != null)
-			{
+			if (callback != null) {
 				callback.OnCancel();
 			}
 		}

@@ -2,7 +2,6 @@
 // `enabled` comes from Behaviour in the engine stand-in.
 using UnityEngine;
 
-public class UILabel : MonoBehaviour
-{
+public class UILabel : MonoBehaviour {
 	public string text;
 }

@@ -6,67 +6,55 @@ using UnityEngine;
 
 // Some events below are subscribed to by the game but never raised by this stand-in.
 #pragma warning disable CS0067
-public static class TwitterAndroidManager
-{
+public static class TwitterAndroidManager {
 	public static event Action<string> loginDidSucceedEvent;
 	public static event Action<string> loginDidFailEvent;
 	public static event Action<object> requestSucceededEvent;
 	public static event Action<string> requestFailedEvent;
 #pragma warning restore CS0067
 
-	internal static void raiseLoginDidFail(string error)
-	{
+	internal static void raiseLoginDidFail(string error) {
 		Debug.Log("TwitterAndroidManager.loginDidFailEvent: " + error);
 		loginDidFailEvent?.Invoke(error);
 	}
 
-	internal static void raiseRequestSucceeded(object response)
-	{
+	internal static void raiseRequestSucceeded(object response) {
 		requestSucceededEvent?.Invoke(response);
 	}
 
-	internal static void raiseRequestFailed(string error)
-	{
+	internal static void raiseRequestFailed(string error) {
 		requestFailedEvent?.Invoke(error);
 	}
 }
 
-public static class TwitterAndroid
-{
+public static class TwitterAndroid {
 	static bool loggedIn;
 
-	public static bool isLoggedIn()
-	{
+	public static bool isLoggedIn() {
 		return loggedIn;
 	}
 
-	public static void showLoginDialog()
-	{
+	public static void showLoginDialog() {
 		Debug.Log("TwitterAndroid.showLoginDialog");
 		TwitterAndroidManager.raiseLoginDidFail("no Twitter login in this build");
 	}
 
-	public static void postUpdate(string status)
-	{
+	public static void postUpdate(string status) {
 		Debug.Log("TwitterAndroid.postUpdate: " + status);
-		if (loggedIn)
-		{
+		if (loggedIn) {
 			TwitterAndroidManager.raiseRequestSucceeded(null);
 		}
-		else
-		{
+		else {
 			TwitterAndroidManager.raiseRequestFailed("not logged in to Twitter");
 		}
 	}
 
 	// For tests only: nothing in the stand-in calls these.
-	public static void logInForTest()
-	{
+	public static void logInForTest() {
 		loggedIn = true;
 	}
 
-	public static void logOutForTest()
-	{
+	public static void logOutForTest() {
 		loggedIn = false;
 	}
 }
