@@ -9,7 +9,8 @@ namespace AbyEscape.Tests {
 			Game.Start("firstScene");
 			Engine.Run(0.2f);
 			Assert.True(Player.Program.Tap("simpleButton"));
-			Assert.Contains(Engine.Lines, l => l.Contains("Principal-android2"));
+			Engine.Frame();
+			Assert.Equal("Principal-android2", Engine.LevelName);
 		}
 
 		[Fact]

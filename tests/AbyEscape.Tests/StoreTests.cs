@@ -4,17 +4,14 @@ using Xunit;
 
 namespace AbyEscape.Tests {
 	public class StoreTests {
-		// The store as the main menu opens it (Principalmanager): the prefab "Main Camera" instantiated, then its camera on.
-		// Until the main menu is in the build it opens over the splash, whose full-screen button is put aside.
+		// The store opened by the main menu's store button.
 		public static storeUnlimited OpenStore(int coins) {
 			Game.Start("firstScene", ("totalCoinsBRIVOLIO", coins));
-			GameObject.Find("firstSceneInutilManager").SetActive(false);
-			Object.Instantiate(Resources.Load("Main Camera"));
-			Engine.Run(0.2f);
-			var store = Game.Find<storeUnlimited>("storeCam");
-			store.storeCam.enabled = true;
-			Engine.Run(0.5f);
-			return store;
+			Player.Program.Tap("simpleButton");
+			Engine.Run(1);
+			Assert.True(Player.Program.Tap("storeButton"));
+			Engine.Run(1);
+			return Game.Find<storeUnlimited>("storeCam");
 		}
 
 		[Fact]
@@ -29,7 +26,7 @@ namespace AbyEscape.Tests {
 			Assert.True(Player.Program.Tap("BBack"));
 			Engine.Run(0.2f);
 			Assert.Null(GameObject.FindWithTag("storeCam"));
-			Assert.NotNull(Camera.main);
+			Assert.True(GameObject.FindWithTag("GUICam").camera.enabled);
 			Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception"));
 		}
 
@@ -96,6 +93,9 @@ namespace AbyEscape.Tests {
 			Assert.True(global.watchedTrailer);
 			Assert.True(Player.Program.Tap("BVideoColony"));
 			Assert.True(Game.Printed("W3iAndroid.showOfferWall"));
+			Application.LoadLevel("Bosque01Batch");
+			Engine.Run(3);
+			Assert.Equal(2, ((genericMision)global.missionsArray[0]).estado);
 		}
 	}
 }
