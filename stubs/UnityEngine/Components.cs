@@ -33,6 +33,7 @@ namespace UnityEngine {
 
 	public class Renderer : Component {
 		public bool enabled = true;
+		internal bool visible;
 		Material[] mats;
 		public Material material {
 			get { if (mats == null || mats.Length == 0) mats = new[] { new Material() }; return mats[0]; }
@@ -96,8 +97,9 @@ namespace UnityEngine {
 			return new Ray(new Vector3(c.x + (s.x / Screen.width - 0.5f) * Width, c.y + (s.y / Screen.height - 0.5f) * Height, c.z), Vector3.forward);
 		}
 		public bool Renders(GameObject g) {
+			if ((cullingMask & (1 << g.layer)) == 0) return false;
 			Vector3 s = WorldToScreenPoint(g.transform.position);
-			return (cullingMask & (1 << g.layer)) != 0 && s.x >= 0 && s.x <= Screen.width && s.y >= 0 && s.y <= Screen.height;
+			return s.x >= 0 && s.x <= Screen.width && s.y >= 0 && s.y <= Screen.height;
 		}
 	}
 
@@ -208,7 +210,14 @@ namespace UnityEngine {
 		public static bool pause;
 	}
 
+	public class AnimationEvent { public float time; public string functionName; }
+	public class AnimationClip : Object {
+		public float length = 1;
+		internal readonly List<AnimationEvent> events = new List<AnimationEvent>();
+		public void AddEvent(AnimationEvent e) { events.Add(e); }
+	}
 	public class AnimationState : Object {
+		public AnimationClip clip { get; internal set; }
 		public float speed = 1, time, length = 1, weight = 1;
 		public int layer;
 		public bool enabled;
@@ -219,6 +228,8 @@ namespace UnityEngine {
 		internal List<AnimationState> states = new List<AnimationState>();
 		public WrapMode wrapMode;
 		public bool playAutomatically = true;
+		public AnimationClip clip;
+		int lastFrame = -1;
 		public AnimationState this[string name] {
 			get {
 				var s = states.FirstOrDefault(a => a.name == name);
@@ -244,9 +255,15 @@ namespace UnityEngine {
 		public void Rewind() { foreach (var s in states) s.time = 0; }
 		public void Rewind(string name) { this[name].time = 0; }
 		public void Sample() { }
+		public void AddClip(AnimationClip c, string name) { var s = this[name]; s.clip = c; s.length = c.length; }
+		// Plays its default clip when it becomes active; a clip's events are sent to its GameObject as its time passes them.
 		internal void Step(float dt) {
-			foreach (var s in states.Where(a => a.enabled)) {
+			if (lastFrame != Time.frameCount - 1 && playAutomatically && clip != null) Play(clip.name);
+			lastFrame = Time.frameCount;
+			foreach (var s in states.Where(a => a.enabled).ToList()) {
+				float before = s.time == 0 ? -1 : s.time;
 				s.time += dt * s.speed;
+				if (s.clip != null) foreach (var e in s.clip.events.Where(e => before < e.time && e.time <= s.time)) Engine.Send(gameObject, e.functionName, null);
 				WrapMode w = s.wrapMode != WrapMode.Default ? s.wrapMode : wrapMode;
 				if (w == WrapMode.Loop || w == WrapMode.PingPong || w == WrapMode.ClampForever) continue;
 				if (s.time >= s.length || s.time < 0) { s.enabled = false; s.time = 0; }

@@ -344,6 +344,12 @@ namespace StandIn {
 			Input.down = keyFrames.Count > 0 ? new HashSet<KeyCode> { keyFrames.Dequeue() } : new HashSet<KeyCode>();
 			foreach (MonoBehaviour b in Behaviours())
 				if (!b.started && !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start", null, true); }
+			// What the cameras saw last frame, told after the Starts (the stand-in's cameras see the whole track ahead).
+			var cams = Cameras().ToList();
+			foreach (Renderer r in AllObjects(typeof(Renderer)).Cast<Renderer>().Where(r => r.gameObject.components.Any(c => c is MonoBehaviour)).ToList()) {
+				bool seen = r.enabled && cams.Any(c => c.Renders(r.gameObject));
+				if (seen != r.visible) { r.visible = seen; Send(r.gameObject, seen ? "OnBecameVisible" : "OnBecameInvisible", null); }
+			}
 			Each("FixedUpdate");
 			RunPhysics();
 			Each("Update");
