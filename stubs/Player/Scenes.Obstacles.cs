@@ -14,9 +14,9 @@ namespace Player {
 			{ "AdelantaCoches", AdelantaCoches }, { "Persecucion", Persecucion }, { "Furgoneta", Furgoneta }, { "Ladera", Ladera },
 			{ "Enemigo1", g => Enemigo(g, 1) }, { "Enemigo2", g => Enemigo(g, 2) }, { "Enemigo3", g => Enemigo(g, 3) },
 			{ "LanzaObjetos", LanzaObjetos }, { "Bolas", Bolas }, { "Desparrame", Desparrame }, { "Elefante", Elefante },
-			{ "MotoNieve", MotoNieve }, { "Avalancha", Avalancha },
+			{ "MotoNieve", MotoNieve }, { "Avalancha", Avalancha }, { "Malo", Malo },
 		};
-		static readonly string[] SnowKinds = { "MotoNieve", "Avalancha" };
+		static readonly string[] SnowKinds = { "MotoNieve", "Avalancha", "Malo" };
 
 		static void RegisterObstacles() {
 			foreach (string k in Kinds.Keys) {

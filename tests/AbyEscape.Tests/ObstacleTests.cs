@@ -1,6 +1,7 @@
 using StandIn;
 using UnityEngine;
 using Xunit;
+using P = Player.Program;
 
 namespace AbyEscape.Tests {
 	public class ObstacleTests {
@@ -31,6 +32,24 @@ namespace AbyEscape.Tests {
 			Engine.Run(1);
 			Assert.True(log.gameObject.active && log.position.x < 2);
 			Assert.True(fox.placaje);
+		}
+
+		[Fact]
+		public void TheFallingBadGuysFirstMeetingShowsItsDialogOnceAndSetsTutoMalo01() {
+			Game.Start("Race+Malo", ("firstTime", 5), ("tutoMalo01", 0));
+			Engine.Run(3);
+			Assert.True(GameObject.FindWithTag("excl01").renderer.enabled);
+			Assert.True(GameObject.Find("xplosionAnim").transform.parent == null);
+			Engine.Run(2.5f);
+			Assert.Contains(P.Texts(), t => t.StartsWith("text snowText06: \"Damn!"));
+			P.Key(KeyCode.Space);
+			Engine.Run(1);
+			P.Key(KeyCode.Space);
+			Engine.Run(8);
+			Assert.Equal(1, PlayerPrefs.GetInt("tutoMalo01"));
+			Game.Restart("Race+Malo");
+			Engine.Run(8);
+			Assert.True(Game.Printed("tuto02") && !Game.Printed("tuto03"));
 		}
 	}
 }
