@@ -170,16 +170,13 @@ namespace UnityEngine {
 			foreach (var h in hits) Engine.Send(gameObject, "OnControllerColliderHit", new object[] { h });
 			return flags;
 		}
-		public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime + Vector3.down * 0.1f); return isGrounded; }
 	}
 
 	public class Rigidbody : Component {
-		public Vector3 velocity, angularVelocity;
+		public Vector3 velocity;
 		public bool isKinematic, useGravity = true;
-		public float mass = 1, drag, angularDrag;
-		public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-		public void WakeUp() { }
-		public void AddForce(Vector3 f) { velocity = velocity + f / mass * Time.deltaTime; }
+		public float mass = 1;
+		public void Sleep() { velocity = Vector3.zero; }
 		internal void Step(float dt) {
 			if (isKinematic) return;
 			if (useGravity) velocity = velocity + Physics.gravity * dt;
@@ -191,14 +188,11 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
 		public float volume = 1, pitch = 1;
-		public bool loop, playOnAwake, mute;
+		public bool loop;
 		internal float playing = -1;
 		public bool isPlaying { get { return playing >= 0; } }
 		public void Play() { playing = 0; }
-		public void Play(ulong delay) { Play(); }
 		public void Stop() { playing = -1; }
-		public void Pause() { playing = -1; }
-		public void PlayOneShot(AudioClip c) { Play(); }
 		internal void Step(float dt) {
 			if (playing < 0) return;
 			playing += dt * Math.Abs(pitch);
@@ -218,7 +212,7 @@ namespace UnityEngine {
 	}
 	public class AnimationState : Object {
 		public AnimationClip clip { get; internal set; }
-		public float speed = 1, time, length = 1, weight = 1;
+		public float speed = 1, time, length = 1;
 		public int layer;
 		public bool enabled;
 		public WrapMode wrapMode;
@@ -251,10 +245,8 @@ namespace UnityEngine {
 		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fade) { Play(name); }
 		public void Stop() { foreach (var s in states) { s.enabled = false; s.time = 0; } }
-		public void Stop(string name) { this[name].enabled = false; }
 		public void Rewind() { foreach (var s in states) s.time = 0; }
 		public void Rewind(string name) { this[name].time = 0; }
-		public void Sample() { }
 		public void AddClip(AnimationClip c, string name) { var s = this[name]; s.clip = c; s.length = c.length; }
 		// Plays its default clip when it becomes active; a clip's events are sent to its GameObject as its time passes them.
 		internal void Step(float dt) {
@@ -274,7 +266,6 @@ namespace UnityEngine {
 	public class ParticleEmitter : Component {
 		public bool emit = true;
 		public bool enabled = true;
-		public void ClearParticles() { }
 	}
 
 	public class LightmapData { public Texture2D lightmapFar, lightmapNear; }

@@ -23,7 +23,7 @@ namespace StandIn {
 		static readonly Dictionary<string, Object> loadedResources = new Dictionary<string, Object>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
-		static readonly List<KeyValuePair<Object, float>> toDestroy = new List<KeyValuePair<Object, float>>();
+		static readonly List<Object> toDestroy = new List<Object>();
 		static readonly Queue<List<Touch>> touchFrames = new Queue<List<Touch>>();
 		static readonly Queue<KeyCode> keyFrames = new Queue<KeyCode>();
 		static HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
@@ -33,7 +33,7 @@ namespace StandIn {
 		public static int LevelIndex = -1;
 		public static string LevelName = "";
 
-		class Invocation { public MonoBehaviour owner; public string method; public float due, rate; }
+		class Invocation { public MonoBehaviour owner; public string method; public float due; }
 
 		// ---- registries and runs (the Player and the tests) ----
 		public static void RegisterScene(string name, Action builder) {
@@ -168,7 +168,7 @@ namespace StandIn {
 		}
 
 		// ---- destruction ----
-		internal static void Destroy(Object o, float delay) { if (o) toDestroy.Add(new KeyValuePair<Object, float>(o, Time.time + delay)); }
+		internal static void Destroy(Object o) { if (o) toDestroy.Add(o); }
 		internal static void DestroyNow(Object o) {
 			if (!o) return;
 			if (o is GameObject) Kill((GameObject)o, true);
@@ -291,14 +291,13 @@ namespace StandIn {
 			}
 			coroutines.RemoveAll(c => c.done);
 		}
-		internal static void Invoke(MonoBehaviour owner, string method, float delay, float rate) {
-			invokes.Add(new Invocation { owner = owner, method = method, due = Time.time + delay, rate = rate });
+		internal static void Invoke(MonoBehaviour owner, string method, float delay) {
+			invokes.Add(new Invocation { owner = owner, method = method, due = Time.time + delay });
 		}
 		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == (object)owner && i.method == method); }
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == (object)owner && (method == null || i.method == method)); }
 		static void RunInvokes() {
 			foreach (Invocation i in invokes.Where(i => Time.time >= i.due - 1e-5f).ToList()) {
-				if (i.rate < 0) invokes.Remove(i); else i.due += Math.Max(i.rate, FrameTime);
+				invokes.Remove(i);
 				if (i.owner && i.owner.gameObject.activeInHierarchy) Call(i.owner, i.method, null, true);
 			}
 		}
@@ -361,7 +360,7 @@ namespace StandIn {
 			}
 			Each("LateUpdate");
 			RunCoroutines(true);
-			foreach (var d in toDestroy.Where(d => Time.time >= d.Value).ToList()) { toDestroy.Remove(d); DestroyNow(d.Key); }
+			foreach (Object d in toDestroy.ToList()) { toDestroy.Remove(d); DestroyNow(d); }
 			if (pendingLoad != null) Load();
 		}
 		static void Each(string message) {

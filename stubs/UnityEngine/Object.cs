@@ -27,9 +27,7 @@ namespace UnityEngine {
 
 		internal Object Copy() { return (Object)MemberwiseClone(); }
 
-		public static void Destroy(Object o) { Engine.Destroy(o, 0); }
-		public static void Destroy(Object o, float t) { Engine.Destroy(o, t); }
-		public static void DestroyImmediate(Object o) { Engine.DestroyNow(o); }
+		public static void Destroy(Object o) { Engine.Destroy(o); }
 		public static void DontDestroyOnLoad(Object o) {
 			GameObject go = o as GameObject ?? (o as Component)?.gameObject;
 			if (go) go.transform.root.gameObject.keep = true;
@@ -104,9 +102,6 @@ namespace UnityEngine {
 				.SelectMany(t => t.gameObject.GetComponents(typeof(T))).Cast<T>().ToArray();
 		}
 		public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false); }
-		public Component GetComponentInChildren(Type type) {
-			return transform.SelfAndDescendants().Where(t => t.gameObject.activeInHierarchy).Select(t => t.gameObject.GetComponent(type)).FirstOrDefault(c => c);
-		}
 
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -118,8 +113,6 @@ namespace UnityEngine {
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 
-		public void SendMessage(string method) { Engine.Send(this, method, null); }
-		public void SendMessage(string method, object value) { Engine.Send(this, method, new[] { value }); }
 
 		public static GameObject Find(string name) {
 			if (name.Contains("/")) {
@@ -150,7 +143,6 @@ namespace UnityEngine {
 		public Component[] GetComponents(Type type) { return go.GetComponents(type); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return go.GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return go.GetComponentsInChildren<T>(includeInactive); }
-		public Component GetComponentInChildren(Type type) { return go.GetComponentInChildren(type); }
 		public Renderer renderer { get { return go.renderer; } }
 		public Collider collider { get { return go.collider; } }
 		public Camera camera { get { return go.camera; } }
@@ -160,8 +152,6 @@ namespace UnityEngine {
 		public GUITexture guiTexture { get { return go.guiTexture; } }
 		public GUIText guiText { get { return go.guiText; } }
 		public ParticleEmitter particleEmitter { get { return go.particleEmitter; } }
-		public void SendMessage(string method) { go.SendMessage(method); }
-		public void SendMessage(string method, object value) { go.SendMessage(method, value); }
 	}
 
 	public class Transform : Component, IEnumerable {
@@ -203,7 +193,6 @@ namespace UnityEngine {
 			return t;
 		}
 		public Transform FindChild(string name) { return Find(name); }
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
 		public Vector3 lossyScale { get { return parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale); } }
 		public Quaternion rotation {
@@ -215,7 +204,6 @@ namespace UnityEngine {
 			set { localPosition = parentT == null ? value : parentT.InverseTransformPoint(value); }
 		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
@@ -227,7 +215,6 @@ namespace UnityEngine {
 			return new Vector3(s.x == 0 ? 0 : l.x / s.x, s.y == 0 ? 0 : l.y / s.y, s.z == 0 ? 0 : l.z / s.z);
 		}
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 		public void Translate(Vector3 d) { position = position + rotation * d; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 		public void Rotate(Vector3 euler) { localRotation = localRotation * Quaternion.Euler(euler); }
@@ -270,11 +257,8 @@ namespace UnityEngine {
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
-		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time, -1); }
-		public void InvokeRepeating(string methodName, float time, float rate) { Engine.Invoke(this, methodName, time, rate); }
+		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -16,7 +16,6 @@ namespace UnityEngine {
 		public static float fixedDeltaTime = 0.02f, maximumDeltaTime = 0.3333333f;
 		public static int frameCount;
 		public static float deltaTime { get { return Engine.FrameTime * timeScale; } }
-		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
 	}
 
 	public struct Touch {
@@ -37,10 +36,8 @@ namespace UnityEngine {
 		public static Vector3 mousePosition { get { return touches.Count > 0 ? (Vector3)touches[0].position : Vector3.zero; } }
 		public static bool GetMouseButtonDown(int b) { return b == 0 && touches.Any(t => t.phase == TouchPhase.Began); }
 		public static bool GetMouseButtonUp(int b) { return b == 0 && touches.Any(t => t.phase == TouchPhase.Ended); }
-		public static bool GetMouseButton(int b) { return b == 0 && touches.Count > 0; }
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(k); }
 		public static bool GetKeyUp(KeyCode k) { return up.Contains(k); }
-		public static bool GetKey(KeyCode k) { return down.Contains(k); }
 		public static bool anyKeyDown { get { return down.Count > 0 || GetMouseButtonDown(0); } }
 		public static bool anyKey { get { return down.Count > 0 || touches.Count > 0; } }
 		public static float GetAxis(string axis) { return 0; }
@@ -65,7 +62,6 @@ namespace UnityEngine {
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get { return Engine.LevelIndex; } }
 		public static string loadedLevelName { get { return Engine.LevelName; } }
-		public static bool isLoadingLevel { get { return Engine.pendingLoad != null; } }
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
 		public static void LoadLevel(int index) { Engine.RequestLoad(Engine.SceneName(index)); }
 		public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestLoad(name); }
@@ -76,8 +72,6 @@ namespace UnityEngine {
 
 	public static class Debug {
 		public static void Log(object message) { Engine.Print(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
 	}
 
 	public static class PlayerPrefs {
@@ -105,13 +99,8 @@ namespace UnityEngine {
 		public static bool HasKey(string key) { return Values.ContainsKey(key); }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int def) { object v; return Values.TryGetValue(key, out v) && v is int ? (int)v : def; }
-		public static float GetFloat(string key) { object v; return Values.TryGetValue(key, out v) && v is float ? (float)v : 0; }
 		public static string GetString(string key) { object v; return Values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
 		public static void SetInt(string key, int v) { Set(key, v); }
-		public static void SetFloat(string key, float v) { Set(key, v); }
-		public static void SetString(string key, string v) { Set(key, v); }
-		public static void DeleteKey(string key) { if (Values.Remove(key)) Set(key, 0); Values.Remove(key); }
-		public static void Save() { }
 	}
 
 	public static class Resources {
