@@ -20,8 +20,9 @@ namespace AbyEscape.Tests {
 			Environment.SetEnvironmentVariable("ABY_CDN", null);
 			Engine.Output = null;
 			Engine.Reset();
-			// A new launch: no handler left on the plugins' events by the scripts of an earlier test.
-			foreach (FieldInfo f in typeof(FacebookManager).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))) f.SetValue(null, null);
+			// A new launch: no handler left on the plugins' events by the scripts of an earlier test, no login or paid answer set by one.
+			foreach (FieldInfo f in typeof(FacebookManager).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)))
+				if (typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(null, null); else if (f.FieldType == typeof(bool)) f.SetValue(null, false);
 			Application.systemLanguage = SystemLanguage.English;
 			Player.Scenes.Register();
 			Engine.Start(scene);

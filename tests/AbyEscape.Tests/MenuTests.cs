@@ -12,6 +12,7 @@ namespace AbyEscape.Tests {
 			Game.Start("firstScene", save);
 			P.Tap("simpleButton");
 			Engine.Run(1);
+			Assert.Equal("Principal-android2", Engine.LevelName);
 		}
 		// The world select with the forest centred (one swipe left) and the city beside it.
 		static void WorldSelect(params (string, int)[] save) {

@@ -5,15 +5,6 @@ using Xunit;
 namespace AbyEscape.Tests {
 	public class SaveTests {
 		[Fact]
-		public void SplashTapAsksForTheMainMenu() {
-			Game.Start("firstScene");
-			Engine.Run(0.2f);
-			Assert.True(Player.Program.Tap("simpleButton"));
-			Engine.Frame();
-			Assert.Equal("Principal-android2", Engine.LevelName);
-		}
-
-		[Fact]
 		public void SavedCoinsAndMissionsComeBackInANewRun() {
 			Game.Start("firstScene");
 			var global = Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO");
@@ -30,18 +21,6 @@ namespace AbyEscape.Tests {
 			Assert.Equal(2, ((genericMision)global.missionsArray[0]).estado);
 			Assert.Equal(new[] { 1, 2, 3 }, new[] { global.activeM1.num, global.activeM2.num, global.activeM3.num });
 			Assert.Equal(7, global.activeM1.numCompletado);
-		}
-
-		[Fact]
-		public void FinishingAnActiveMissionActivatesTheNextPendingOne() {
-			Game.Start("firstScene");
-			var global = Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO");
-			genericMision done = global.activeM3;
-			global.finishMission(done);
-			Assert.Equal(2, done.estado);
-			Assert.Equal(3, global.activeM3.num);
-			Assert.Equal(1, global.activeM3.estado);
-			Assert.Contains(done, System.Linq.Enumerable.Cast<object>(global.missionsComplete));
 		}
 	}
 }

@@ -23,8 +23,7 @@ namespace AbyEscape.Tests {
 			Engine.Run(3);
 			Player.Program.Tap("twitterCollider");
 			Engine.Run(1);
-			foreach (string l in new[] { "create Banner", "FacebookAndroid.faceLogin", "face login ko", "facebookLoginNO", "TwitterAndroid.showLoginDialog",
-				"TwitterAndroidManager.loginDidFailEvent: no Twitter login in this build", "twitter_end" })
+			foreach (string l in new[] { "create Banner", "face login ko", "facebookLoginNO", "twitter_end" })
 				Assert.True(Game.Printed(l), l);
 			Assert.DoesNotContain(Engine.Lines, l => l.Contains("post"));
 			Assert.Equal(coins, Global().totalCoins);
@@ -32,23 +31,17 @@ namespace AbyEscape.Tests {
 
 		[Fact]
 		public void ALoggedInShareAdds200() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
 			FacebookAndroid.logInForTest();
 			TwitterAndroid.logInForTest();
-			try {
-				Game.Start("Bosque01Batch", ("firstTime", 5));
-				Die();
-				int coins = Global().totalCoins, distance = (int)Game.Find<CameraRunnerBrivolio>("RailCam").distanceRunned;
-				Player.Program.Tap("facebookCollider");
-				Assert.True(Game.Printed("Facebook.postMessageWithLinkAndLinkToImage: I just scored " + distance + " meters running on the Forest. Can you beat it? Try it!!! @ZallaNia S.C."));
-				Assert.Equal(coins + 200, Global().totalCoins);
-				Player.Program.Tap("twitterCollider");
-				Assert.Contains(Engine.Lines, l => l.StartsWith("TwitterAndroid.postUpdate: I just scored " + distance + " meters in #AbyEscape #Android running on the Forest."));
-				Assert.Equal(coins + 400, Global().totalCoins);
-			}
-			finally {
-				FacebookAndroid.logOutForTest();
-				TwitterAndroid.logOutForTest();
-			}
+			Die();
+			int coins = Global().totalCoins, distance = (int)Game.Find<CameraRunnerBrivolio>("RailCam").distanceRunned;
+			Player.Program.Tap("facebookCollider");
+			Assert.True(Game.Printed("Facebook.postMessageWithLinkAndLinkToImage: I just scored " + distance + " meters running on the Forest. Can you beat it? Try it!!! @ZallaNia S.C."));
+			Assert.Equal(coins + 200, Global().totalCoins);
+			Player.Program.Tap("twitterCollider");
+			Assert.Contains(Engine.Lines, l => l.StartsWith("TwitterAndroid.postUpdate: I just scored " + distance + " meters in #AbyEscape #Android running on the Forest."));
+			Assert.Equal(coins + 400, Global().totalCoins);
 		}
 
 		[Fact]

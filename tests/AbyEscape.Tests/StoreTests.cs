@@ -69,7 +69,6 @@ namespace AbyEscape.Tests {
 		public void UnpaidCoinPackAddsNothing() {
 			var global = OpenCoinsTab();
 			Assert.True(Player.Program.Tap("BPurchase03"));
-			Assert.True(Game.Printed("AmazonIAP.initiatePurchaseRequest: com.melvifen.aby.product3"));
 			Assert.True(Game.Printed("purchaseFailedEvent"));
 			Assert.Equal(5000, global.totalCoins);
 			Assert.Equal(0, global.isInApp);

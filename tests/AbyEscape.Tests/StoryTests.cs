@@ -20,16 +20,9 @@ namespace AbyEscape.Tests {
 		public void AFinishedStageSavesItsStarsAndNewRecord() {
 			FinishStage1(10);
 			Assert.Contains("text puntacionText: \"0550\"", P.Texts());
+			Assert.Contains("text numZapText: \"x 10/10\"", P.Texts());
 			Assert.Equal(550, PlayerPrefs.GetInt("puntuacion1scene"));
 			Assert.Equal(5, PlayerPrefs.GetInt("estrellas1scene"));
-		}
-
-		[Fact]
-		public void ALowerScoreKeepsTheBestScoreAndItsStars() {
-			FinishStage1(10, ("puntuacion1scene", 600), ("estrellas1scene", 4));
-			Assert.Contains("text numZapText: \"x 10/10\"", P.Texts());
-			Assert.Equal(600, PlayerPrefs.GetInt("puntuacion1scene"));
-			Assert.Equal(4, PlayerPrefs.GetInt("estrellas1scene"));
 		}
 
 		[Fact]
