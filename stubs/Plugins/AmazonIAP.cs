@@ -1,16 +1,12 @@
 // Stand-in for the Prime31 Amazon in-app purchasing plugin: the item data request returns the catalogue
 // asked for, but every purchase fails unpaid and nothing is ever credited. Only a test's own call to
-// AmazonIAPManager.raisePurchaseSuccessfulForTest (or answerNextPurchasePaidForTest) makes a purchase succeed.
+// AmazonIAPManager.answerNextPurchasePaidForTest makes the next purchase succeed.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 
 public class AmazonItem {
 	public string sku;
-
-	public override string ToString() {
-		return "<AmazonItem> sku: " + sku;
-	}
 }
 
 public class AmazonReceipt {
@@ -33,7 +29,7 @@ public static class AmazonIAP {
 
 	public static void initiatePurchaseRequest(string sku) {
 		Debug.Log("AmazonIAP.initiatePurchaseRequest: " + sku);
-		if (AmazonIAPManager.paidForTest) { AmazonIAPManager.paidForTest = false; AmazonIAPManager.raisePurchaseSuccessfulForTest(new AmazonReceipt { sku = sku }); }
+		if (AmazonIAPManager.paidForTest) { AmazonIAPManager.paidForTest = false; AmazonIAPManager.raisePurchaseSuccessful(new AmazonReceipt { sku = sku }); }
 		else AmazonIAPManager.raisePurchaseFailed();
 	}
 }
@@ -65,8 +61,7 @@ public static class AmazonIAPManager {
 		paidForTest = true;
 	}
 
-	// For tests only.
-	public static void raisePurchaseSuccessfulForTest(AmazonReceipt receipt) {
+	internal static void raisePurchaseSuccessful(AmazonReceipt receipt) {
 		purchaseSuccessfulEvent?.Invoke(receipt);
 	}
 }

@@ -41,13 +41,9 @@ public static class FacebookAndroid {
 		FacebookManager.raiseReauthorizationFailed("no Facebook login in this build");
 	}
 
-	// For tests only: nothing in the stand-in calls these.
+	// For tests only: nothing in the stand-in calls this.
 	public static void logInForTest() {
 		loggedIn = true;
-	}
-
-	public static void logOutForTest() {
-		loggedIn = false;
 	}
 }
 

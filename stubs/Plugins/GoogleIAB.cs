@@ -1,16 +1,9 @@
 // Stand-in for the Prime31 Google Play in-app billing plugin: billing is supported, but every purchase
-// fails unpaid and nothing is ever credited. Only a test's own call to
-// GoogleIABManager.raisePurchaseSucceededForTest makes a purchase succeed.
+// fails unpaid and nothing is ever credited.
 using System;
 using UnityEngine;
 
-public class GooglePurchase {
-	public string productId;
-
-	public override string ToString() {
-		return "<GooglePurchase> productId: " + productId;
-	}
-}
+public class GooglePurchase { }
 
 public static class GoogleIAB {
 	public static void init(string publicKey) {
@@ -42,10 +35,5 @@ public static class GoogleIABManager {
 
 	internal static void raisePurchaseFailed(string error) {
 		purchaseFailedEvent?.Invoke(error);
-	}
-
-	// For tests only: nothing in the stand-in calls this.
-	public static void raisePurchaseSucceededForTest(GooglePurchase purchase) {
-		purchaseSucceededEvent?.Invoke(purchase);
 	}
 }

@@ -49,12 +49,8 @@ public static class TwitterAndroid {
 		}
 	}
 
-	// For tests only: nothing in the stand-in calls these.
+	// For tests only: nothing in the stand-in calls this.
 	public static void logInForTest() {
 		loggedIn = true;
-	}
-
-	public static void logOutForTest() {
-		loggedIn = false;
 	}
 }

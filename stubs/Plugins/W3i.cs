@@ -1,6 +1,5 @@
 // Stand-in for the Prime31 W3i (offer wall / featured offer / app actions) plugin for Android: it prints
-// what it was asked and never pays out. Only a test's own call to W3iAndroidManager.raiseRedeemForTest
-// delivers coins.
+// what it was asked and never pays out.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -42,9 +41,4 @@ public static class W3iAndroidManager {
 	public static event Action<List<W3iBalance>> onTransferBalancesEvent;
 	public static event Action<bool> userPerformedActionEvent;
 #pragma warning restore CS0067
-
-	// For tests only: nothing in the stand-in calls this.
-	public static void raiseRedeemForTest(List<W3iBalance> balances) {
-		onRedeemEvent?.Invoke(balances);
-	}
 }

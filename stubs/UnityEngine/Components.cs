@@ -69,8 +69,6 @@ namespace UnityEngine {
 	}
 	public class GUIText : GUIElement {
 		public string text = "";
-		public Font font;
-		public Material material;
 	}
 	public static class GUI {
 		public static bool Button(Rect position, string text) { return false; }
@@ -118,7 +116,7 @@ namespace UnityEngine {
 			hit = new RaycastHit();
 			float t;
 			if (!Live || !Physics.Intersect(ray, Min, Max, out t) || t > distance) return false;
-			hit.collider = this; hit.distance = t; hit.point = ray.GetPoint(t);
+			hit.collider = this; hit.distance = t;
 			return true;
 		}
 		public Bounds bounds { get { return new Bounds { min = Min, max = Max }; } }
@@ -129,12 +127,9 @@ namespace UnityEngine {
 	public class Collision {
 		public Collider collider;
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 	}
 	public class ControllerColliderHit {
 		public Collider collider;
-		public CharacterController controller;
-		public Vector3 moveDirection;
 		public GameObject gameObject { get { return collider.gameObject; } }
 		public Transform transform { get { return collider.transform; } }
 	}
@@ -143,7 +138,6 @@ namespace UnityEngine {
 		public float height = 2, radius = 0.5f;
 		public Vector3 velocity;
 		public bool isGrounded;
-		public CollisionFlags collisionFlags;
 		internal override Vector3 Size { get { return new Vector3(radius * 2, height, radius * 2); } }
 		// Moves one axis at a time; a solid collider in the way stops that axis (and grounds the controller below).
 		public CollisionFlags Move(Vector3 motion) {
@@ -158,14 +152,13 @@ namespace UnityEngine {
 				transform.position = before + step + (i == 1 && motion.y < 0 ? Vector3.down * 0.002f : Vector3.zero); // a skin: a slow step down still meets the ground
 				var blocking = Physics.Overlapping(this).Where(c => !c.isTrigger).ToList();
 				if (blocking.Count == 0) { transform.position = before + step; continue; }
-				foreach (Collider c in blocking) hits.Add(new ControllerColliderHit { collider = c, controller = this, moveDirection = motion.normalized });
+				foreach (Collider c in blocking) hits.Add(new ControllerColliderHit { collider = c });
 				Vector3 p = transform.position;
 				if (i == 1 && motion.y < 0) { p.y = blocking.Max(c => c.Max.y) - (Min.y - p.y) + 0.001f; flags |= CollisionFlags.Below; }
 				else { p = before; flags |= i == 1 ? CollisionFlags.Above : CollisionFlags.Sides; }
 				transform.position = p;
 			}
 			isGrounded = (flags & CollisionFlags.Below) != 0;
-			collisionFlags = flags;
 			velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;
 			foreach (var h in hits) Engine.Send(gameObject, "OnControllerColliderHit", new object[] { h });
 			return flags;
@@ -221,7 +214,6 @@ namespace UnityEngine {
 	public class Animation : Behaviour, IEnumerable {
 		internal List<AnimationState> states = new List<AnimationState>();
 		public WrapMode wrapMode;
-		public bool playAutomatically = true;
 		public AnimationClip clip;
 		int lastFrame = -1;
 		public AnimationState this[string name] {
@@ -242,15 +234,13 @@ namespace UnityEngine {
 			st.time = st.speed < 0 ? st.length : 0;
 			return true;
 		}
-		public void CrossFade(string name) { Play(name); }
 		public void CrossFade(string name, float fade) { Play(name); }
 		public void Stop() { foreach (var s in states) { s.enabled = false; s.time = 0; } }
 		public void Rewind() { foreach (var s in states) s.time = 0; }
-		public void Rewind(string name) { this[name].time = 0; }
 		public void AddClip(AnimationClip c, string name) { var s = this[name]; s.clip = c; s.length = c.length; }
 		// Plays its default clip when it becomes active; a clip's events are sent to its GameObject as its time passes them.
 		internal void Step(float dt) {
-			if (lastFrame != Time.frameCount - 1 && playAutomatically && clip != null) Play(clip.name);
+			if (lastFrame != Time.frameCount - 1 && clip != null) Play(clip.name);
 			lastFrame = Time.frameCount;
 			foreach (var s in states.Where(a => a.enabled).ToList()) {
 				float before = s.time == 0 ? -1 : s.time;

@@ -1,6 +1,6 @@
 // The host side of the Unity stand-in: what Unity's player does around the game's scripts. It keeps the scene's
 // objects, calls their messages by name (Awake, OnEnable, Start, Update, LateUpdate, FixedUpdate, OnTrigger*...),
-// runs coroutines and invokes, steps time (a fixed 1/30 s frame), physics, animation and audio, swaps scenes from a
+// runs coroutines, steps time (a fixed 1/30 s frame), physics, animation and audio, swaps scenes from a
 // registry of scene builders, and takes the input the Player or a test feeds it.
 using System;
 using System.Collections;
@@ -22,7 +22,6 @@ namespace StandIn {
 		static readonly Dictionary<string, Func<Object>> resources = new Dictionary<string, Func<Object>>();
 		static readonly Dictionary<string, Object> loadedResources = new Dictionary<string, Object>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly List<Object> toDestroy = new List<Object>();
 		static readonly Queue<List<Touch>> touchFrames = new Queue<List<Touch>>();
 		static readonly Queue<KeyCode> keyFrames = new Queue<KeyCode>();
@@ -30,10 +29,7 @@ namespace StandIn {
 		internal static bool building, buildingAsset;
 		internal static string pendingLoad;
 		static AsyncOperation pendingOp;
-		public static int LevelIndex = -1;
 		public static string LevelName = "";
-
-		class Invocation { public MonoBehaviour owner; public string method; public float due; }
 
 		// ---- registries and runs (the Player and the tests) ----
 		public static void RegisterScene(string name, Action builder) {
@@ -53,9 +49,9 @@ namespace StandIn {
 
 		public static void Reset() {
 			foreach (GameObject g in objects.ToList()) Kill(g, false);
-			objects.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear(); touchFrames.Clear(); keyFrames.Clear();
+			objects.Clear(); coroutines.Clear(); toDestroy.Clear(); touchFrames.Clear(); keyFrames.Clear();
 			contacts.Clear(); loadedResources.Clear(); Lines.Clear();
-			pendingLoad = null; pendingOp = null; LevelIndex = -1; LevelName = ""; QuitRequested = false;
+			pendingLoad = null; pendingOp = null; LevelName = ""; QuitRequested = false;
 			Time.timeScale = 1; Time.time = 0; Time.realtimeSinceStartup = 0; Time.timeSinceLevelLoad = 0; Time.frameCount = 0;
 			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); Input.acceleration = Vector3.zero;
 			AudioListener.volume = 1; AudioListener.pause = false;
@@ -118,9 +114,8 @@ namespace StandIn {
 					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length == argc);
 			return methods[(t, name, argc)] = m;
 		}
-		public static bool Has(MonoBehaviour b, string name, int argc) { return Find(b.GetType(), name, argc) != null; }
 		// Calls a message by name; an IEnumerator that it returns runs as a coroutine. Exceptions are printed, as Unity logs them.
-		public static object Call(MonoBehaviour b, string name, object[] args, bool startCoroutine = false) {
+		internal static object Call(MonoBehaviour b, string name, object[] args, bool startCoroutine = false) {
 			MethodInfo m = Find(b.GetType(), name, args == null ? 0 : args.Length);
 			if (m == null && args != null) { m = Find(b.GetType(), name, 0); args = null; }
 			if (m == null) return null;
@@ -246,7 +241,7 @@ namespace StandIn {
 				}
 		}
 
-		// ---- coroutines and invokes ----
+		// ---- coroutines ----
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name) {
 			var c = new Coroutine { owner = owner, methodName = name };
 			c.stack.Push(routine);
@@ -290,16 +285,6 @@ namespace StandIn {
 				if (Ready(c, endOfFrame)) Step(c);
 			}
 			coroutines.RemoveAll(c => c.done);
-		}
-		internal static void Invoke(MonoBehaviour owner, string method, float delay) {
-			invokes.Add(new Invocation { owner = owner, method = method, due = Time.time + delay });
-		}
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == (object)owner && i.method == method); }
-		static void RunInvokes() {
-			foreach (Invocation i in invokes.Where(i => Time.time >= i.due - 1e-5f).ToList()) {
-				invokes.Remove(i);
-				if (i.owner && i.owner.gameObject.activeInHierarchy) Call(i.owner, i.method, null, true);
-			}
 		}
 
 		// ---- physics: rigidbodies fall, boxes that meet raise OnTrigger* (and OnCollisionEnter with a rigidbody) ----
@@ -353,7 +338,6 @@ namespace StandIn {
 			RunPhysics();
 			Each("Update");
 			RunCoroutines(false);
-			RunInvokes();
 			foreach (Component c in AllObjects(typeof(Component)).ToList()) {
 				if (c is Animation) ((Animation)c).Step(Time.deltaTime);
 				else if (c is AudioSource) ((AudioSource)c).Step(Time.deltaTime);
@@ -381,7 +365,6 @@ namespace StandIn {
 			foreach (GameObject g in SceneObjects().Where(g => g.transform.parent == null && !g.keep).ToList()) Kill(g, true);
 			contacts.Clear();
 			Print("scene: " + name);
-			LevelIndex = index;
 			LevelName = name;
 			Time.timeSinceLevelLoad = 0;
 			int first = objects.Count;

@@ -39,7 +39,6 @@ namespace UnityEngine {
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(k); }
 		public static bool GetKeyUp(KeyCode k) { return up.Contains(k); }
 		public static bool anyKeyDown { get { return down.Count > 0 || GetMouseButtonDown(0); } }
-		public static bool anyKey { get { return down.Count > 0 || touches.Count > 0; } }
 		public static float GetAxis(string axis) { return 0; }
 		public static bool GetButtonDown(string button) { return false; }
 	}
@@ -52,7 +51,6 @@ namespace UnityEngine {
 	public class AsyncOperation : YieldInstruction {
 		internal bool done;
 		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1 : 0; } }
 	}
 
 	public static class Application {
@@ -60,8 +58,6 @@ namespace UnityEngine {
 		public static SystemLanguage systemLanguage = SystemLanguage.English;
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static int targetFrameRate = -1;
-		public static int loadedLevel { get { return Engine.LevelIndex; } }
-		public static string loadedLevelName { get { return Engine.LevelName; } }
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
 		public static void LoadLevel(int index) { Engine.RequestLoad(Engine.SceneName(index)); }
 		public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestLoad(name); }
@@ -112,9 +108,7 @@ namespace UnityEngine {
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { done = true }; }
 	}
 
-	public class AssetBundle : Object {
-		public void Unload(bool all) { }
-	}
+	public class AssetBundle : Object { }
 
 	public static class Caching {
 		internal static HashSet<string> cached = new HashSet<string>();
@@ -124,12 +118,11 @@ namespace UnityEngine {
 
 	// With ABY_CDN set (e.g. http://127.0.0.1:8000), a real GET to that server in place of the game's host;
 	// without it, the download fails at once and touches no network.
-	public class WWW : IDisposable {
+	public class WWW {
 		public readonly string url;
 		Task<HttpResponseMessage> task;
 		string failure;
 		int version;
-		public WWW(string url) : this(url, -1) { }
 		WWW(string url, int version) {
 			this.url = url;
 			this.version = version;
@@ -157,9 +150,7 @@ namespace UnityEngine {
 				return task.Result.IsSuccessStatusCode ? null : ((int)task.Result.StatusCode).ToString() + " " + task.Result.ReasonPhrase;
 			}
 		}
-		public string text { get { return isDone && error == null ? task.Result.Content.ReadAsStringAsync().Result : ""; } }
 		public AssetBundle assetBundle { get { return isDone && error == null ? new AssetBundle { name = url } : null; } }
-		public void Dispose() { }
 	}
 
 	public class YieldInstruction { }
@@ -178,7 +169,6 @@ namespace UnityEngine {
 			int k = Math.Min(a, b) * 32 + Math.Max(a, b);
 			if (ignore) ignored.Add(k); else ignored.Remove(k);
 		}
-		public static void IgnoreLayerCollision(int a, int b) { IgnoreLayerCollision(a, b, true); }
 		public static bool GetIgnoreLayerCollision(int a, int b) { return ignored.Contains(Math.Min(a, b) * 32 + Math.Max(a, b)); }
 		internal static bool Intersect(Ray r, Vector3 min, Vector3 max, out float t) {
 			float tmin = 0, tmax = float.MaxValue;
@@ -204,7 +194,7 @@ namespace UnityEngine {
 		}
 		internal static IEnumerable<Collider> Overlapping(Collider c) { return Engine.Colliders().Where(o => Interacts(c, o) && Overlap(c, o)); }
 		public static RaycastHit[] RaycastAll(Ray ray, float distance) { return RaycastAll(ray, distance, -1); }
-		public static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) {
+		static RaycastHit[] RaycastAll(Ray ray, float distance, int layerMask) {
 			var hits = new List<RaycastHit>();
 			foreach (Collider c in Engine.Colliders().Where(c => (layerMask & (1 << c.gameObject.layer)) != 0)) {
 				RaycastHit h;
@@ -212,15 +202,10 @@ namespace UnityEngine {
 			}
 			return hits.OrderBy(h => h.distance).ToArray();
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hit, float distance, int layerMask) {
-			var all = RaycastAll(ray, distance, layerMask);
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask) {
+			var all = RaycastAll(new Ray(origin, direction), distance, layerMask);
 			hit = all.FirstOrDefault();
 			return all.Length > 0;
 		}
-		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray, out hit, distance, -1); }
-		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, float.MaxValue, -1); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int layerMask) { return Raycast(new Ray(origin, direction), out hit, distance, layerMask); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { return Raycast(new Ray(origin, direction), out hit, distance, -1); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, distance, -1); }
 	}
 }

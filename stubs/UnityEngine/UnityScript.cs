@@ -14,7 +14,6 @@ namespace Boo.Lang.Runtime {
 		}
 		public static string op_Addition(string a, string b) { return a + b; }
 		public static string op_Addition(string a, object b) { return a + b; }
-		public static string op_Addition(object a, string b) { return a + b; }
 		public static IEnumerator GetEnumerator(object o) { return o == null ? Enumerable.Empty<object>().GetEnumerator() : ((IEnumerable)o).GetEnumerator(); }
 	}
 }
@@ -23,16 +22,11 @@ namespace UnityScript.Lang {
 	public class Array : CollectionBase {
 		public Array() { }
 		public Array(IEnumerable items) { foreach (object o in items) InnerList.Add(o); }
-		public Array(params object[] items) { InnerList.AddRange(items); }
 		public int length { get { return Count; } }
 		public object this[int i] { get { return InnerList[i]; } set { while (Count <= i) InnerList.Add(null); InnerList[i] = value; } }
 		public void Add(object o) { InnerList.Add(o); }
-		public int Push(object o) { return InnerList.Add(o) + 1; }
-		public object Pop() { if (Count == 0) return null; object o = InnerList[Count - 1]; InnerList.RemoveAt(Count - 1); return o; }
 		public object Shift() { if (Count == 0) return null; object o = InnerList[0]; InnerList.RemoveAt(0); return o; }
 		public int Unshift(object o, params object[] more) { InnerList.InsertRange(0, new[] { o }.Concat(more).ToList()); return Count; }
-		public void Remove(object o) { InnerList.Remove(o); }
-		public static implicit operator object[](Array a) { return a.InnerList.ToArray(); }
 	}
 
 	public static class Extensions {

@@ -57,7 +57,4 @@ public class GetProduct : MonoBehaviour {
 		}
 		waiting = false;
 	}
-
-	public virtual void Main() {
-	}
 }

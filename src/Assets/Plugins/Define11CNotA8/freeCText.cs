@@ -10,8 +10,4 @@ public class freeCText : MonoBehaviour
 	{
 		((TextMesh)GetComponent(typeof(TextMesh))).text = "FREE COINS";
 	}
-
-	public virtual void Main()
-	{
-	}
 }
