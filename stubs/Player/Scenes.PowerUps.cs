@@ -1,6 +1,6 @@
 // The race's power-ups: the prefabs that ColocaPowerUP places at a piece's "DUMMYPU", the single-use rocket and
-// shield buttons in the HUD slots, the fox's shield and reversed-controls graphics, the zones on the later pieces,
-// the piñata on the track and its minigame shown after a crash.
+// shield buttons in the HUD slots, the extra life button, the fox's shield and reversed-controls graphics, the zones on
+// the later pieces, the piñata on the track and its minigame shown after a crash.
 using System;
 using StandIn;
 using UnityEngine;
@@ -41,7 +41,19 @@ namespace Player {
 			rocket.numBoost = 1; rocket.distanceToRun = 750; rocket.otherTurbo = mega.gameObject;
 			mega.numBoost = 2; mega.distanceToRun = 1500; mega.otherTurbo = rocket.gameObject;
 			SingleUse<escudoSingleUse>("escudoSingleUse", slots);
+			ExtraLife();
 			Pinata();
+		}
+
+		// The extra life button: "extralife" (shown by the rail camera at a crash) with its collider and picture, seen by cam2d.
+		static void ExtraLife() {
+			var g = GameObject.FindWithTag("extralife");
+			g.layer = GuiLayer;
+			g.transform.position = new Vector3(0, 1003, 0);
+			var b = Add<extraLifeSingleUse>(g);
+			b.pauseCollider = Add<BoxCollider>(g);
+			b.cam2d = GameObject.FindWithTag("GUICam").camera;
+			b.mRender = Add<MeshRenderer>(g);
 		}
 
 		// Built after the pieces: the boost ramp and the zones on later pieces, and the piñata on the second speed piece

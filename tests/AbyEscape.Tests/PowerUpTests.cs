@@ -41,5 +41,18 @@ namespace AbyEscape.Tests {
 			Assert.Equal(1, PlayerPrefs.GetInt("numEscudoPU"));
 			Assert.Equal(0, PlayerPrefs.GetInt("numBoost01PU"));
 		}
+
+		[Fact]
+		public void AnExtraLifeContinuesTheRaceOnceAndIsSpent() {
+			Game.Start("Bosque01Batch", ("firstTime", 5), ("numextraLifePU", 1));
+			var cam = Game.Find<CameraRunnerBrivolio>("RailCam");
+			Engine.Run(1); // the rail camera hides the button at its start
+			for (int i = 0; i < 60 * 30 && !GameObject.FindWithTag("extralife"); i++) Engine.Frame();
+			float crash = cam.distanceRunned;
+			Assert.True(Player.Program.Tap("extralife"));
+			RunToDeath();
+			Assert.True(cam.distanceRunned > crash + 50);
+			Assert.Equal(0, PlayerPrefs.GetInt("numextraLifePU"));
+		}
 	}
 }
