@@ -19,6 +19,8 @@ namespace Player {
 				else if (steps[i] == "--language") { Application.systemLanguage = (SystemLanguage)Enum.Parse(typeof(SystemLanguage), steps[i + 1], true); steps.RemoveRange(i, 2); }
 				else i++;
 			}
+			string locked = Locked(scene);
+			if (locked != null) { Console.Error.WriteLine(locked); return 1; }
 			Engine.Start(scene);
 			for (int i = 0; i < steps.Count && !Engine.QuitRequested; i++) {
 				string step = steps[i], arg = i + 1 < steps.Count ? steps[i + 1] : null;
@@ -36,6 +38,13 @@ namespace Player {
 			Engine.Run(1);
 			return 0;
 		}
+
+		// A scene that the game sells starts only on a save that holds its unlock: why not, or null.
+		public static string Locked(string scene) {
+			string key = Array.IndexOf(StoryScenes, scene) >= 0 ? "history" : scene.StartsWith("Ciudad") ? "city" : scene.StartsWith("Ruta") ? "route" : null;
+			return key == null || PlayerPrefs.GetInt(key) >= 1 ? null : scene + " is sold by the game: it needs " + key + " 1 or more in the save";
+		}
+		static readonly string[] StoryScenes = { "1scene", "ScoresFinalStage", "SelectFaseBosque", "SelectFaseCity", "SelectFaseRuta", "Intro_Ruta", "Sel_FaseMundo_main" };
 
 		static float Num(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
 

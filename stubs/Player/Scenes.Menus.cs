@@ -137,9 +137,10 @@ namespace Player {
 			more.cam2d = cam; more.mFocus = s;
 			more.moreCollider = Box("moreCollider", more.gameObject, -3, -2); more.noCollider = Box("noCollider", more.gameObject, 3, -2);
 			s.moreMenu = more.gameObject;
-			Func<string, menuFail> info = name => { var f = Dialog<menuFail>(name, c); f.cam2d = cam; f.noCollider = Box("noCollider", f.gameObject, 0, -2); return f; };
-			s.failMenu = info("failMenu").gameObject;
-			s.wifiMenu = info("wifiMenu").gameObject;
+			// The fail and Wi-Fi dialogs, as the main menu's: their panel above the world cards, so a tap on it starts no world.
+			Func<string, GameObject> info = name => { var f = Box(name, c, 0, 3.5f, 8, 1.5f); f.transform.localPosition += new Vector3(0, 0, 5); return f.gameObject; };
+			s.failMenu = info("failMenu");
+			s.wifiMenu = info("wifiMenu");
 			Add<menuWifiText>(s.wifiMenu).text1 = Text("text1", s.wifiMenu);
 			var down = Dialog<menuDownloadBrivolio>("downloadMenu", c);
 			down.cam2d = cam; down.mFocus = s; down.wifiMenu = s.wifiMenu; down.failMenu = s.failMenu;

@@ -8,6 +8,7 @@ using UnityEngine;
 namespace Player {
 	public static partial class Scenes {
 		const int StageShoes = 10, RoutePoints = 60;
+		static readonly float[] TutoTriggers = { 45, 225, 300 }; // the fox's z when stage 1's lessons begin
 
 		static partial void RegisterStory() {
 			Engine.RegisterScene("1scene", () => Stage(1));
@@ -47,7 +48,11 @@ namespace Player {
 			floor.size = new Vector3(10, 1, 30 * RoutePoints);
 			var shoes = Obj("Zapatillas");
 			for (int i = 0; i < StageShoes; i++) Obj("zapatilla", shoes);
-			MainCamera(Obj("FollowNode"));
+			// The camera's follow script, off: it follows the race's rail camera (CameraRunnerBrivolio), which needs the
+			// race's track generator; the tutorial's triggers only turn it toward their signs.
+			var follow = Add<FollowNodeBrivolio>("FollowNode");
+			follow.enabled = false;
+			MainCamera(follow.gameObject);
 			Add<Camera>("playCamera", null, "gameCam");
 			Add<TouchesGestures>("ControlTactil");
 			Add<Animation>("mComplete", null, "MCompleted");
@@ -85,9 +90,17 @@ namespace Player {
 			if (n == 1) {
 				var tuto = Add<Tutorial>("Tutorial");
 				foreach (string s in new[] { "PlaneMove", "PlaneSalto", "PlaneDesliz" }) Mark(s, tuto.gameObject);
-				var sendos = Add<pauseForTuto01>("pauseForTuto01");
-				sendos.num = 1;
-				sendos.target = Obj("target").transform;
+				// A trigger where each lesson begins (steer at 3 s, jump at 15 s, slide at 20 s): each frees its control.
+				for (int num = 1; num <= 3; num++) {
+					var sendos = Add<pauseForTuto01>("pauseForTuto01");
+					sendos.num = num;
+					sendos.transform.position = new Vector3(0, 1, TutoTriggers[num - 1]);
+					var box = Add<BoxCollider>(sendos.gameObject);
+					box.size = new Vector3(10, 4, 1);
+					box.isTrigger = true;
+					sendos.target = Obj("target", sendos.gameObject).transform;
+					sendos.target.localPosition = new Vector3(0, 2, 20);
+				}
 			}
 		}
 

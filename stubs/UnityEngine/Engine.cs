@@ -59,7 +59,7 @@ namespace StandIn {
 			Time.timeScale = 1; Time.time = 0; Time.realtimeSinceStartup = 0; Time.timeSinceLevelLoad = 0; Time.frameCount = 0;
 			Input.touches.Clear(); Input.down.Clear(); Input.up.Clear(); Input.acceleration = Vector3.zero;
 			AudioListener.volume = 1; AudioListener.pause = false;
-			Physics.ignored.Clear(); Caching.cached.Clear(); PlayerPrefs.Reload();
+			Physics.ignored.Clear(); Caching.Reload(); PlayerPrefs.Reload();
 		}
 
 		public static void Start(string scene) { RequestLoad(scene); Load(); }

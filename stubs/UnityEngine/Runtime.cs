@@ -1,6 +1,7 @@
 // Stand-in for Unity 4's runtime services: Time, Input (fed by StandIn.Engine), Application (scenes by the Engine's
 // registry, OpenURL and Quit printed), Screen, PlayerPrefs (a text file: ABY_PREFS or ./PlayerPrefs.txt), Resources
-// (the Engine's registry; fonts are blank), WWW (a real GET to ABY_CDN, else a failure), Caching, Physics, Debug.
+// (the Engine's registry; fonts are blank), WWW (a real GET to ABY_CDN, else a failure, or the cache), Caching (a file
+// beside the save), Physics, Debug.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -116,10 +117,15 @@ namespace UnityEngine {
 		public void Unload(bool all) { }
 	}
 
+	// The downloaded packages, kept as Unity keeps them between launches: a file beside the save (its path + ".cache").
 	public static class Caching {
-		internal static HashSet<string> cached = new HashSet<string>();
-		public static bool IsVersionCached(string url, int version) { return cached.Contains(url + "#" + version); }
-		public static bool CleanCache() { cached.Clear(); return true; }
+		static HashSet<string> cached;
+		static string Path { get { return PlayerPrefs.Path + ".cache"; } }
+		static HashSet<string> Cached { get { return cached ?? (cached = new HashSet<string>(File.Exists(Path) ? File.ReadAllLines(Path) : new string[0])); } }
+		internal static void Reload() { cached = null; }
+		internal static void Add(string url, int version) { if (Cached.Add(url + "#" + version)) File.WriteAllLines(Path, cached); }
+		public static bool IsVersionCached(string url, int version) { return Cached.Contains(url + "#" + version); }
+		public static bool CleanCache() { Cached.Clear(); File.WriteAllLines(Path, cached); return true; }
 	}
 
 	// With ABY_CDN set (e.g. http://127.0.0.1:8000), a real GET to that server in place of the game's host;
@@ -133,6 +139,7 @@ namespace UnityEngine {
 		WWW(string url, int version) {
 			this.url = url;
 			this.version = version;
+			if (version >= 0 && Caching.IsVersionCached(url, version)) return; // loaded from the cache, no network
 			string cdn = Environment.GetEnvironmentVariable("ABY_CDN");
 			if (string.IsNullOrEmpty(cdn)) { failure = "no download server in this build (set ABY_CDN)"; return; }
 			var u = new Uri(url);
@@ -144,7 +151,7 @@ namespace UnityEngine {
 			get {
 				// A frame lasts 1/30 s of real time while a download is under way.
 				bool done = task == null || task.IsCompleted || task.Wait(TimeSpan.FromSeconds(Engine.FrameTime));
-				if (done && version >= 0 && error == null) Caching.cached.Add(url + "#" + version);
+				if (done && version >= 0 && error == null) Caching.Add(url, version);
 				return done;
 			}
 		}

@@ -24,6 +24,7 @@ namespace AbyEscape.Tests {
 			foreach (FieldInfo f in typeof(FacebookManager).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.NonPublic)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))) f.SetValue(null, null);
 			Application.systemLanguage = SystemLanguage.English;
 			Player.Scenes.Register();
+			Assert.Null(Player.Program.Locked(scene)); // as the Player refuses it
 			Engine.Start(scene);
 		}
 

@@ -71,16 +71,21 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
-		public void DownloadedStoryPackageOpensTheStoryMode() {
+		public void StoryPackageDownloadedInOneRunOpensTheStoryModeInTheNext() {
 			MainMenu(("history", 1));
 			using (var cdn = Cdn()) {
 				P.Tap("storyModeButton");
 				Engine.Run(0.5f);
 				P.Tap("yesCollider");
 				Engine.Run(1);
-				P.Tap("storyModeButton");
-				Engine.Run(0.5f);
 			}
+			Environment.SetEnvironmentVariable("ABY_CDN", null);
+			Game.Restart("firstScene");
+			P.Tap("simpleButton");
+			Engine.Run(1);
+			Assert.True(Game.Printed("loading History package...."));
+			P.Tap("storyModeButton");
+			Engine.Run(0.5f);
 			Assert.Contains("Sel_FaseMundo_main", LastScene());
 		}
 

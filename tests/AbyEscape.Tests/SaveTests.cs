@@ -33,6 +33,13 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void SceneFlagRefusesACityRaceThatTheSaveHasNotBought() {
+			Game.Start("firstScene");
+			Assert.Equal(1, Player.Program.Main(new[] { "--scene", "Ciudad01Batch" }));
+			Assert.Equal("firstScene", Engine.LevelName);
+		}
+
+		[Fact]
 		public void FinishingAnActiveMissionActivatesTheNextPendingOne() {
 			Game.Start("firstScene");
 			var global = Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO");

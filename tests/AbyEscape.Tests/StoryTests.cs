@@ -1,3 +1,4 @@
+using System.Linq;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -7,7 +8,7 @@ namespace AbyEscape.Tests {
 	public class StoryTests {
 		// Stage 1 with its shoes picked up (as the stage's shoe triggers would), finished, and its results counted.
 		static void FinishStage1(int shoes, params (string, int)[] save) {
-			Game.Start("1scene", save);
+			Game.Start("1scene", save.Append(("history", 1)).ToArray());
 			Engine.Run(1);
 			var stage = Game.Find<StageScore>("ScoreLocal");
 			for (int i = 0; i < shoes; i++) { stage.ZapatillaConseguida(); stage.zapatillas++; }
@@ -33,8 +34,19 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void AfterTheJumpLessonsTriggerASwipeUpJumps() {
+			Game.Start("1scene", ("history", 1));
+			Engine.Run(18); // each lesson's trigger pauses the stage for about a second
+			Assert.Contains("text PlaneSalto: \"PlaneSalto\"", P.Texts());
+			P.Swipe("up");
+			Assert.True(Game.Find<FoxfRunner>("FoxTag").saltando);
+			Assert.DoesNotContain("text PlaneSalto: \"PlaneSalto\"", P.Texts());
+			Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception"));
+		}
+
+		[Fact]
 		public void ShieldButtonShieldsTheRunningFoxForAWhile() {
-			Game.Start("1scene");
+			Game.Start("1scene", ("history", 1));
 			Engine.Run(1);
 			var fox = Game.Find<FoxfRunner>("FoxTag");
 			Transform node = fox.transform.Find("Collision_Node");
@@ -43,7 +55,7 @@ namespace AbyEscape.Tests {
 			Assert.True(fox.escudo && GameObject.FindWithTag("EscudoFox") != null);
 			Assert.False(Game.Find<StageScore>("ScoreLocal").numEscudo);
 			Assert.Equal("escudoDisable", GameObject.Find("button3").guiTexture.texture.name);
-			Engine.Run(10);
+			Engine.Run(11); // ten seconds of the stage, and the first lesson's trigger that pauses it
 			Assert.False(fox.escudo);
 			Assert.True(node.position.z > z + 100);
 		}
