@@ -25,6 +25,7 @@ namespace AbyEscape.Tests {
 				if (typeof(Delegate).IsAssignableFrom(f.FieldType)) f.SetValue(null, null); else if (f.FieldType == typeof(bool)) f.SetValue(null, false);
 			Application.systemLanguage = SystemLanguage.English;
 			Player.Scenes.Register();
+			Assert.Null(Player.Program.Locked(scene)); // as the Player refuses it
 			Engine.Start(scene);
 		}
 

@@ -22,5 +22,12 @@ namespace AbyEscape.Tests {
 			Assert.Equal(new[] { 1, 2, 3 }, new[] { global.activeM1.num, global.activeM2.num, global.activeM3.num });
 			Assert.Equal(7, global.activeM1.numCompletado);
 		}
+
+		[Fact]
+		public void SceneFlagRefusesACityRaceThatTheSaveHasNotBought() {
+			Game.Start("firstScene");
+			Assert.Equal(1, Player.Program.Main(new[] { "--scene", "Ciudad01Batch" }));
+			Assert.Equal("firstScene", Engine.LevelName);
+		}
 	}
 }

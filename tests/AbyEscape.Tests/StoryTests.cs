@@ -6,11 +6,11 @@ using P = Player.Program;
 namespace AbyEscape.Tests {
 	public class StoryTests {
 		// Stage 1 with its shoes picked up (as the stage's shoe triggers would), finished, and its results counted.
-		static void FinishStage1(int shoes, params (string, int)[] save) {
-			Game.Start("1scene", save);
+		static void FinishStage1() {
+			Game.Start("1scene", ("history", 1));
 			Engine.Run(1);
 			var stage = Game.Find<StageScore>("ScoreLocal");
-			for (int i = 0; i < shoes; i++) { stage.ZapatillaConseguida(); stage.zapatillas++; }
+			for (int i = 0; i < 10; i++) { stage.ZapatillaConseguida(); stage.zapatillas++; }
 			stage.StartCoroutine(stage.FinishStage());
 			Engine.Run(12);
 			Assert.Equal("ScoresFinalStage", Engine.LevelName);
@@ -18,7 +18,7 @@ namespace AbyEscape.Tests {
 
 		[Fact]
 		public void AFinishedStageSavesItsStarsAndNewRecord() {
-			FinishStage1(10);
+			FinishStage1();
 			Assert.Contains("text puntacionText: \"0550\"", P.Texts());
 			Assert.Contains("text numZapText: \"x 10/10\"", P.Texts());
 			Assert.Equal(550, PlayerPrefs.GetInt("puntuacion1scene"));
@@ -26,8 +26,19 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void AfterTheJumpLessonsTriggerASwipeUpJumps() {
+			Game.Start("1scene", ("history", 1));
+			Engine.Run(18); // each lesson's trigger pauses the stage for about a second
+			Assert.Contains("text PlaneSalto: \"PlaneSalto\"", P.Texts());
+			P.Swipe("up");
+			Assert.True(Game.Find<FoxfRunner>("FoxTag").saltando);
+			Assert.DoesNotContain("text PlaneSalto: \"PlaneSalto\"", P.Texts());
+			Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception"));
+		}
+
+		[Fact]
 		public void ShieldButtonShieldsTheRunningFoxForAWhile() {
-			Game.Start("1scene");
+			Game.Start("1scene", ("history", 1));
 			Engine.Run(1);
 			var fox = Game.Find<FoxfRunner>("FoxTag");
 			Transform node = fox.transform.Find("Collision_Node");
@@ -36,7 +47,7 @@ namespace AbyEscape.Tests {
 			Assert.True(fox.escudo && GameObject.FindWithTag("EscudoFox") != null);
 			Assert.False(Game.Find<StageScore>("ScoreLocal").numEscudo);
 			Assert.Equal("escudoDisable", GameObject.Find("button3").guiTexture.texture.name);
-			Engine.Run(10);
+			Engine.Run(11); // ten seconds of the stage, and the first lesson's trigger that pauses it
 			Assert.False(fox.escudo);
 			Assert.True(node.position.z > z + 100);
 		}
