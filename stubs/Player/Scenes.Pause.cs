@@ -12,6 +12,7 @@ namespace Player {
 			button.pauseCollider = Add<BoxCollider>(button.gameObject);
 			var renderPause = Add<MeshRenderer>(button.gameObject);
 			button.barraEnergy = Add<MeshRenderer>(Obj("barraEnergy", GameObject.FindWithTag("Energy")));
+			GameObject.FindWithTag("Energy").GetComponent<EnergyBrivolio>().barraEnergy = button.barraEnergy;
 			var menu = Obj("pauseMenu", null, null, GuiLayer);
 			button.pauseMenu = menu;
 			menu.transform.position = new Vector3(0, 1000, 0);

@@ -38,6 +38,30 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void AnEmptyEnergyBarEndsTheRaceByExhaustion() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
+			var energy = Game.Find<EnergyBrivolio>("Energy");
+			energy.energy = 1;
+			var die = Game.Find<DieWindow>("CrackedScreen");
+			for (int i = 0; i < 10 * 30 && !die.isDie; i++) Engine.Frame();
+			Assert.True(die.isDie);
+			Assert.True(Game.Find<scoreGlobalBRIVOLIO>("ScoreGlobalBRIVOLIO").exahustion);
+			Assert.Equal(0, energy.barraEnergy.transform.localScale.x);
+		}
+
+		[Fact]
+		public void AShoeRefillsTheEnergyBarBySuma() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
+			Engine.Run(1);
+			var energy = Game.Find<EnergyBrivolio>("Energy");
+			energy.energy = 50;
+			Transform node = GameObject.FindWithTag("FoxCollider").transform;
+			GameObject.FindWithTag("Zapatilla").transform.position = node.position + node.forward * 3;
+			Engine.Run(0.5f);
+			Assert.Equal(50 + energy.suma - energy.gasto * 0.5f, energy.energy, 0.01f);
+		}
+
+		[Fact]
 		public void SwipeUpJumpsAndSwipeDownSlides() {
 			Game.Start("Bosque01Batch", ("firstTime", 5));
 			Engine.Run(2);
