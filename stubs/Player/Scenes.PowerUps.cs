@@ -1,5 +1,5 @@
 // The race's power-ups: the prefabs that ColocaPowerUP places at a piece's "DUMMYPU", the single-use rocket and
-// shield buttons in the HUD slots, the fox's shield and reversed-controls graphics, the zones on the later pieces,
+// shield buttons in the HUD slots, the fox's shield, magnet and reversed-controls graphics, the zones on the later pieces,
 // the piñata on the track and its minigame shown after a crash.
 using System;
 using StandIn;
@@ -8,12 +8,11 @@ using UnityEngine;
 namespace Player {
 	public static partial class Scenes {
 		// A power-up prefab: its root (placed by ColocaPowerUP) and a trigger with the script of that name and its two renderers.
-		// The ghost and magnet power-ups have no pick-up script in this build: they stay plain.
 		static GameObject PowerUp(string name) {
 			return Engine.Prefab(() => {
 				var root = Obj(name);
-				Type script = name == "bebidaPU" ? typeof(bebidaBrivolio) : name == "turboPU" ? typeof(turboBrivolio) : name == "agilityPU" ? typeof(agilidadBrivolio) : null;
-				if (script == null) return root;
+				Type script = name == "bebidaPU" ? typeof(bebidaBrivolio) : name == "turboPU" ? typeof(turboBrivolio) : name == "agilityPU" ? typeof(agilidadBrivolio)
+					: name == "fantasmaPU" ? typeof(fantasmaBrivolio) : typeof(imanBrivolio);
 				var t = Obj("trigger", root);
 				var c = Add<BoxCollider>(t);
 				c.isTrigger = true;
@@ -31,6 +30,9 @@ namespace Player {
 		static void PowerUps(bool snow) {
 			var node = GameObject.Find("Collision_Node");
 			Obj("EscudoFox", node, "EscudoFox");
+			var iman = Add<BoxCollider>("ImanFox", node, "ImanFox", 8); // the magnet: a wide trigger on the fox's layer
+			iman.isTrigger = true;
+			iman.size = new Vector3(8, 2, 1);
 			Obj("controlsChange", node, "controlsChange");
 			if (snow) Audio(Obj("jumpBoost", node));
 			Audio(Obj("boostSound", GameObject.FindWithTag("Sounds")));
@@ -51,12 +53,14 @@ namespace Player {
 			Zone<TurboOFF>("bs02_4", 1); Zone<TurboOFF_terminate>("bs02_4", 29);
 			Zone<TriggerChangeControls>("bs03_2", 1); Zone<TriggerChangeControlsOFF>("bs03_2", 29);
 			var p = Add<pinataInGame>("pinataInGame", GameObject.FindWithTag("emptySpeed2"));
-			p.transform.localPosition = new Vector3(0, 1, 20);
 			Add<BoxCollider>(p.gameObject).isTrigger = true;
 			Audio(p.gameObject);
 			p.ren = Add<MeshRenderer>(p.gameObject);
 			p.particle = Add<ParticleEmitter>("particle", p.gameObject);
-			Add<disablePinata>(Obj("disablePinata", p.gameObject)).ren = p.ren;
+			var d = Obj("disablePinata", p.gameObject);
+			Add<MeshRenderer>(d); // a renderer of its own, seen again when its piece comes back
+			Add<disablePinata>(d).ren = p.ren;
+			p.transform.localPosition = new Vector3(0, 1, 20);
 		}
 
 		// A single-use button: a collider seen by cam2d, its picture and its count; off screen until it takes a free slot.

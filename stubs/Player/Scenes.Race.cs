@@ -157,20 +157,20 @@ namespace Player {
 		}
 		static void Coin(GameObject piece, Vector3 at) {
 			var coin = Obj("coin", piece, "coin");
-			coin.transform.localPosition = at;
 			Add<MeshRenderer>(Obj("coin", Obj("CoinRender", coin)));
 			var c = Add<Coins>("coinTrigger", coin);
 			Add<BoxCollider>(c.gameObject).isTrigger = true;
 			Audio(c.gameObject);
 			c.zapaP = Obj("zapaP", c.gameObject);
+			coin.transform.localPosition = at; // after its children, so that they move with it
 		}
 		static void Shoe(GameObject piece, Vector3 at) {
 			var z = Add<ZapatillaBrivolio>("zapatilla", piece, "Zapatilla");
-			z.transform.localPosition = at;
 			Add<BoxCollider>(z.gameObject).isTrigger = true;
 			Audio(z.gameObject);
 			Add<MeshRenderer>(Obj("zapatillaRender", z.gameObject));
 			z.zapaP = Obj("zapaP", z.gameObject);
+			z.transform.localPosition = at;
 		}
 
 		// The death window (tag "CrackedScreen"): distance, coins, the three missions and their rewards, and its buttons seen by cam2d.

@@ -345,8 +345,8 @@ namespace StandIn {
 				if (!b.started && !b.destroyed && b.awoken && b.enabled && b.gameObject.activeInHierarchy) { b.started = true; Call(b, "Start", null, true); }
 			// What the cameras saw last frame, told after the Starts (the stand-in's cameras see the whole track ahead).
 			var cams = Cameras().ToList();
-			foreach (Renderer r in AllObjects(typeof(Renderer)).Cast<Renderer>().Where(r => r.gameObject.components.Any(c => c is MonoBehaviour)).ToList()) {
-				bool seen = r.enabled && cams.Any(c => c.Renders(r.gameObject));
+			foreach (Renderer r in SceneObjects().SelectMany(g => g.components.OfType<Renderer>()).Where(r => r.gameObject.components.Any(c => c is MonoBehaviour)).ToList()) {
+				bool seen = r.enabled && r.gameObject.activeInHierarchy && cams.Any(c => c.Renders(r.gameObject));
 				if (seen != r.visible) { r.visible = seen; Send(r.gameObject, seen ? "OnBecameVisible" : "OnBecameInvisible", null); }
 			}
 			Each("FixedUpdate");

@@ -31,6 +31,20 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void CoinsComeOneAtATime() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
+			var coins = Game.Find<coinsCount>("PlusPunt");
+			int last = 0, rises = 0;
+			for (int i = 0; i < 5 * 30; i++) {
+				Engine.Frame();
+				Assert.InRange(coins.coins - last, 0, 1);
+				if (coins.coins > last) rises++;
+				last = coins.coins;
+			}
+			Assert.True(rises >= 16); // two pieces' coins, each in its own frame
+		}
+
+		[Fact]
 		public void ABetterRecordIsKept() {
 			RaceToDeath(("maxDistance01BRIVOLIO", 5000));
 			Assert.Equal(5000, PlayerPrefs.GetInt("maxDistance01BRIVOLIO"));
