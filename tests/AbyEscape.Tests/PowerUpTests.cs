@@ -49,6 +49,21 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void TheDrinkHoldsTheEnergyBarFullWhileItLasts() {
+			Transform node = TakePowerUp("numBebidaPU", pu => pu.bebidaPU);
+			var energy = Game.Find<EnergyBrivolio>("Energy");
+			Input.acceleration = new Vector3(0, -1, 0); // off the shoes' row once the drink is taken
+			Engine.Run(1.2f);
+			Input.acceleration = Vector3.zero;
+			Assert.True(energy.getBebidaPU() && node.position.x > 2);
+			Engine.Run(3.5f); // level 1 lasts 5 s
+			Assert.Equal(100, energy.energy);
+			Engine.Run(2);
+			Assert.False(energy.getBebidaPU());
+			Assert.True(energy.energy < 100);
+		}
+
+		[Fact]
 		public void TheMagnetTakesACoinBesideTheFox() {
 			Transform node = TakePowerUp("numImanPU", pu => pu.imanPU);
 			var fox = Game.Find<FoxfRunnerBrivolio>("FoxTag");
