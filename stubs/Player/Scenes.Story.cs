@@ -1,13 +1,13 @@
-// Story mode, the scenes of the downloaded story package: a stage "<N>scene" (the fox on a straight route, the
-// stage's score, HUD, power-up and pause buttons, the first stage's tutorial), the results screen, the stage
-// selects' back button, the route intro and the story map.
+// Story mode, the scenes of the downloaded story package: a stage "<N>scene" (the fox on a straight route, its
+// shoes and finish, the stage's score, HUD, power-up and pause buttons, the first stage's tutorial), the results
+// screen, the stage selects' back button, the route intro and the story map.
 using System;
 using StandIn;
 using UnityEngine;
 
 namespace Player {
 	public static partial class Scenes {
-		const int StageShoes = 10, RoutePoints = 60;
+		const int StageShoes = 10, RoutePoints = 60, RouteWidth = 2000; // wide enough for a fox steered one way all the stage
 		static readonly float[] TutoTriggers = { 45, 225, 300 }; // the fox's z when stage 1's lessons begin
 
 		static partial void RegisterStory() {
@@ -45,9 +45,14 @@ namespace Player {
 			for (int i = 1; i <= RoutePoints; i++) Obj("point" + i.ToString("000"), points).transform.position = new Vector3(0, 0, 30 * (i - 1));
 			var floor = Add<BoxCollider>("floor");
 			floor.transform.position = new Vector3(0, -0.5f, 15 * RoutePoints);
-			floor.size = new Vector3(10, 1, 30 * RoutePoints);
+			floor.size = new Vector3(RouteWidth, 1, 30 * RoutePoints);
 			var shoes = Obj("Zapatillas");
-			for (int i = 0; i < StageShoes; i++) Obj("zapatilla", shoes);
+			for (int i = 0; i < StageShoes; i++) Shoe(shoes, new Vector3(0, 1, 450 + 120 * i)); // on the route, after the lessons
+			var finish = Add<TriggerFinishStage>("finish"); // a few points before the route's last
+			finish.transform.position = new Vector3(0, 1, 30 * (RoutePoints - 4));
+			var line = Add<BoxCollider>(finish.gameObject);
+			line.size = new Vector3(RouteWidth, 4, 1);
+			line.isTrigger = true;
 			// The camera's follow script, off: it follows the race's rail camera (CameraRunnerBrivolio), which needs the
 			// race's track generator; the tutorial's triggers only turn it toward their signs.
 			var follow = Add<FollowNodeBrivolio>("FollowNode");

@@ -5,20 +5,17 @@ using P = Player.Program;
 
 namespace AbyEscape.Tests {
 	public class StoryTests {
-		// Stage 1 with its shoes picked up (as the stage's shoe triggers would), finished, and its results counted.
-		static void FinishStage1() {
-			Game.Start("1scene", ("history", 1));
-			Engine.Run(1);
-			var stage = Game.Find<StageScore>("ScoreLocal");
-			for (int i = 0; i < 10; i++) { stage.ZapatillaConseguida(); stage.zapatillas++; }
-			stage.StartCoroutine(stage.FinishStage());
-			Engine.Run(12);
-			Assert.Equal("ScoresFinalStage", Engine.LevelName);
-		}
-
+		// Stage 1 played to its end: its lessons (the jump, then the slide), its ten shoes in a row, its finish, its results.
 		[Fact]
-		public void AFinishedStageSavesItsStarsAndNewRecord() {
-			FinishStage1();
+		public void StageOnePlayedToItsEndReachesItsResultsWithItsShoesAndScore() {
+			Game.Start("1scene", ("history", 1));
+			Engine.Run(18);
+			P.Swipe("up");
+			Engine.Run(5.5f);
+			P.Swipe("down");
+			Engine.Run(110);
+			Assert.Equal("ScoresFinalStage", Engine.LevelName);
+			Assert.DoesNotContain(Engine.Lines, l => l.StartsWith("exception"));
 			Assert.Contains("text puntacionText: \"0550\"", P.Texts());
 			Assert.Contains("text numZapText: \"x 10/10\"", P.Texts());
 			Assert.Equal(550, PlayerPrefs.GetInt("puntuacion1scene"));

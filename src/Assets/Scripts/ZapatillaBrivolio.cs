@@ -46,7 +46,13 @@ public class ZapatillaBrivolio : MonoBehaviour {
 	}
 	
 	public virtual void  Start (){
-		scoreLU = (ScoreLocalBrivolio) GameObject.FindGameObjectWithTag("generator").GetComponent(typeof(ScoreLocalBrivolio));
+		GameObject generator = GameObject.FindGameObjectWithTag("generator");
+		if(generator)
+			scoreLU = (ScoreLocalBrivolio) generator.GetComponent(typeof(ScoreLocalBrivolio));
+		else{
+			scoreLocal = (StageScore) GameObject.FindGameObjectWithTag("ScoreLocal").GetComponent(typeof(StageScore));
+			contadorZ = (puntSprites) GameObject.FindGameObjectWithTag("Cont_zap").GetComponent(typeof(puntSprites));
+		}
 		zapaP.active = false;
 		recogeSound = (AudioSource) transform.GetComponent(typeof(AudioSource));
 		GameObject hud = null;
@@ -64,7 +70,12 @@ public class ZapatillaBrivolio : MonoBehaviour {
 			yield break;
 		if(other.gameObject.layer == 8){
 			once = true;
-			scoreLU.shoes = scoreLU.shoes + 1;
+			if(scoreLocal){
+				scoreLocal.zapatillas = scoreLocal.zapatillas + 1;
+				scoreLocal.ZapatillaConseguida();
+				contadorZ.updateNumbers();
+			}else
+				scoreLU.shoes = scoreLU.shoes + 1;
 			zapaP.transform.parent = null;
 			yield return null;
 			zapaP.active = true;
