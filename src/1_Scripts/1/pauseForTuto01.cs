@@ -19,7 +19,7 @@ public class pauseForTuto01 : MonoBehaviour
         	GameObject scorelocalTransform = GameObject.FindWithTag("ScoreLocal");
 		if (scorelocalTransform)     scoreLocal = scorelocalTransform.transform.GetComponent<StageScore>();	
 
-        	if(scoreLocal.check1Puntuacion != 0 || scoreLocal.check2Puntuacion != 0)
+        	if(scoreLocal != null && (scoreLocal.check1Puntuacion != 0 || scoreLocal.check2Puntuacion != 0))
           	return;
 
           	if(num == 1)      foxRunner.invalidateControlls = true;
