@@ -1396,7 +1396,7 @@ public class DieWindow : MonoBehaviour
 							twitterCollider.enabled = true;
 							globalScoreBRIVOLIO.tutoStore = 1;
 						}
-						if (isStoreAvalible)
+						if (isStoreAvalible && storeCam != null)
 						{
 							yield return null;
 							yield return null;
@@ -1557,7 +1557,7 @@ public class DieWindow : MonoBehaviour
 						twitterCollider.enabled = true;
 						globalScoreBRIVOLIO.tutoStore = 1;
 					}
-					if (isStoreAvalible)
+					if (isStoreAvalible && storeCam != null)
 					{
 						yield return null;
 						yield return null;
