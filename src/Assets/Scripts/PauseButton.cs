@@ -37,7 +37,7 @@ public class PauseButton : MonoBehaviour
         restart.transform.gameObject.active = false;
         resume.transform.gameObject.active = false;
         selectScene.transform.gameObject.active = false;
-	    fondo.gameObject.SetActiveRecursively(false);
+	    if (fondo) fondo.gameObject.SetActiveRecursively(false);
         bool mobile = false;
         if (Application.platform == RuntimePlatform.Android)
         {
@@ -262,7 +262,7 @@ public class PauseButton : MonoBehaviour
         {
             selectScene.transform.gameObject.active = true;
         }
-	    fondo.gameObject.SetActiveRecursively(true);
+	    if (fondo) fondo.gameObject.SetActiveRecursively(true);
     }
 
     public virtual void DesActivePause()
@@ -273,7 +273,7 @@ public class PauseButton : MonoBehaviour
         restart.transform.gameObject.active = false;
         resume.transform.gameObject.active = false;
         selectScene.transform.gameObject.active = false;
-	    fondo.gameObject.SetActiveRecursively(false);
+	    if (fondo) fondo.gameObject.SetActiveRecursively(false);
     }
 
 	public virtual IEnumerator DesActiveBack()
