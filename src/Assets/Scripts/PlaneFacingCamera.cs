@@ -29,6 +29,7 @@ public class PlaneFacingCamera : MonoBehaviour
 	
 	public virtual void OnBecameVisible ()
 	{
+		StartCoroutine(mUpdate());
 	}
 	
 	public virtual void OnBecameInvisible ()
