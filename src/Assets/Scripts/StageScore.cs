@@ -211,7 +211,7 @@ public class StageScore : MonoBehaviour {
 				Application.LoadLevel ("SelectFaseRuta");
 		
 		}else{
-			Application.LoadLevel(scoreGlobal.getStringScene());
+			Application.LoadLevel(Application.loadedLevelName);
 		}
 	}
 	
@@ -220,7 +220,7 @@ public class StageScore : MonoBehaviour {
 		combo = 1;
 		if(score > 0)
 			score = score - 1;
-		Application.LoadLevel(scoreGlobal.getStringScene());
+		Application.LoadLevel(isScoreGlobalAvalible ? scoreGlobal.getStringScene() : Application.loadedLevelName);
 	}
 	
 	public virtual void ResetSceneClear(){
@@ -229,7 +229,7 @@ public class StageScore : MonoBehaviour {
 		combo = 1;
 		if(score > 0)
 			score = score - 1;
-		Application.LoadLevel(scoreGlobal.getStringScene());
+		Application.LoadLevel(isScoreGlobalAvalible ? scoreGlobal.getStringScene() : Application.loadedLevelName);
 	}
 	
     public virtual IEnumerator FinishStage(){
@@ -266,7 +266,7 @@ public class StageScore : MonoBehaviour {
 				Application.LoadLevel ("ScoresFinalStage");
 			}
 		}else{
-			Application.LoadLevel(scoreGlobal.getStringScene());
+			Application.LoadLevel(Application.loadedLevelName);
 		}
 	}
 	
