@@ -61,6 +61,8 @@ public class Tutorial : MonoBehaviour {
 			yield return new WaitForSeconds(5);
 			
 			deslizTransform.gameObject.SetActiveRecursively(false);
+			desactiveDesliz = false;
+			foxRunner.invalidateBoost = false;
 			transform.gameObject.SetActiveRecursively(false);
 
 		}else{
