@@ -52,7 +52,7 @@ public class FoxChocaCon : MonoBehaviour {
 	
 	public virtual void  showHueco (){
 		for (var i = 0; i<huecos.Length; i++){
-			(huecos[i].GetComponent(typeof(Renderer)) as Renderer).enabled = true;
+			if (huecos[i] != null) (huecos[i].GetComponent(typeof(Renderer)) as Renderer).enabled = true;
 		}
 	}
 	
