@@ -76,7 +76,12 @@ public class ColocaPowerUP : MonoBehaviour
         }
         yield return new WaitForSeconds(secondsToNext);
         if (foxRunner.placaje == true)
+        {
+            isCounting = false;
+            getLastPowerUp = false;
+            StartCoroutine(nextNextPowerUp());
             yield break;
+        }
         Transform trackPowerUp = randomScript.getPowerUpTrack();
         if (trackPowerUp == null)
         {
