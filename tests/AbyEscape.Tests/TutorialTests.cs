@@ -31,5 +31,19 @@ namespace AbyEscape.Tests {
 			Engine.Run(1);
 			Assert.Contains("text snowText01: \"Aby semble avoir \\ndes problèmes.\"", P.Texts());
 		}
+
+		// The coin sign follows the two lessons: in Korean it tells of the coins, not of the obstacles again.
+		[Fact]
+		public void TheCoinSignAfterTheLessonsTellsOfTheCoins() {
+			Game.Start("firstScene");
+			Application.systemLanguage = SystemLanguage.Korean;
+			Engine.Start("NAVIDAD_kj_def01");
+			Engine.Run(16);
+			P.Swipe("up");
+			Engine.Run(3);
+			P.Swipe("down");
+			Engine.Run(4);
+			Assert.Contains("text snowText05: \"코인! 코인을 모아 \\n탈출에 도움이 되는 \\n아이템을 구입하세요\"", P.Texts());
+		}
 	}
 }

@@ -104,15 +104,15 @@ public class snowText05 : MonoBehaviour
             if (PlayerPrefs.GetString("language") == "zh-Hant" || PlayerPrefs.GetString("language") ==
                 "zh-Hans" || Application.systemLanguage == SystemLanguage.Chinese ||
                 this.globalScoreBRIVOLIO.language == 1)
-                this.text1.text = "小心障碍物！\n向下滑动屏幕避免被压到";
+                this.text1.text = "金币！收集金币\n购买道具帮助你逃跑";
 
             if (Application.systemLanguage == SystemLanguage.Korean || this.globalScoreBRIVOLIO.language == 3)
-                this.text1.text = "장애물을 조심하세요! \n화면을 밀어 내리고 부딪히지 \n않도록 피합니다.";
+                this.text1.text = "코인! 코인을 모아 \n탈출에 도움이 되는 \n아이템을 구입하세요";
             if (Application.systemLanguage == SystemLanguage.Japanese || this.globalScoreBRIVOLIO.language == 2)
-                this.text1.text = "障害物に注意！ \n画面を下にスライドして\nクラッシュを避ける";
+                this.text1.text = "コイン！コインを集めて\n脱出に役立つ\nアイテムを買おう";
             if (Application.systemLanguage == SystemLanguage.Russian || this.globalScoreBRIVOLIO.language == 4)
                 this.text1.text =
-                    "Следи за препятствиями! \nПроводи пальцем по экрану \nвниз и избегай столкновений";
+                    "МОНЕТЫ! Собирай монеты, \nчтобы покупать предметы, \nкоторые помогут сбежать";
         }
     }
 }
