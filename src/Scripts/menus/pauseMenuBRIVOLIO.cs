@@ -568,7 +568,7 @@ public class pauseMenuBRIVOLIO : MonoBehaviour {
 				}
 				else if(storeCollider.Raycast(ray, out hit, 100))
 				{
-					if(isStoreAvalible)
+					if(isStoreAvalible && storeCam != null)
 					{
 						yield return null;
 						yield return null;
@@ -754,7 +754,7 @@ public class pauseMenuBRIVOLIO : MonoBehaviour {
 					}
 					else if(storeCollider.Raycast(ray, out hit, 100))
 					{
-						if(isStoreAvalible)
+						if(isStoreAvalible && storeCam != null)
 						{
 							yield return null;
 							yield return null;
