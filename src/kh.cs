@@ -104,7 +104,7 @@ public class kh : MonoBehaviour {
 							noCollider.enabled = true;
 							isTransction = true;
 							barraGroup.SetActiveRecursively(false);
-							text.text = "Internet connection Error, try it later";
+							text.text = "Download complete";
 							yield break;
 						}
 						print("no connection to wifi");
