@@ -85,8 +85,10 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 		
 		//music global check
 		scoreGO = GameObject.FindWithTag("ScoreManager");
+		if(scoreGO){
 		scoreGlobal = scoreGO.GetComponent<ScoreManagerGlobal>();
 		if(!scoreGlobal.isSoundMusic) scoreGlobal.playMusic();
+		}
 		
 		isMobile = false;
 		if (Application.platform == RuntimePlatform.Android) {isMobile = true;}
@@ -118,6 +120,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 		
 		int number = 0;
 		string str;
+		if(isGlobalMode){
 		number = globalScoreBRIVOLIO.maxDistance01;
 		str = number.ToString();
 		if(str.Length == 1) str ="0000"+ str;
@@ -149,6 +152,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 		if(str.Length == 3) str ="00"+ str;
 		if(str.Length == 4) str ="0"+ str;
 		texto04.text = str;
+		}
 		
 		if(giraDerB){ giraDerB = false; 
 			if(!isChallenge){ StartCoroutine( "giraDer"); }}
@@ -161,8 +165,8 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 		if(touchGest.GetSlideDownPressed_()){ giraDerB = true;
 			if (!clickSound.isPlaying) { if(!isChallenge) { clickSound.Play(); } }}
 		
-		if(globalScoreBRIVOLIO.city != 0){ mLock01.enabled = false;}
-		if(globalScoreBRIVOLIO.route != 0){mLock02.enabled = false;}
+		if(isGlobalMode && globalScoreBRIVOLIO.city != 0){ mLock01.enabled = false;}
+		if(isGlobalMode && globalScoreBRIVOLIO.route != 0){mLock02.enabled = false;}
 				
 		if(isMobile && focus == 0) StartCoroutine("touchUpdate");
 		else if(focus == 0) StartCoroutine("mouseUpdate");
@@ -236,7 +240,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 				if(storeButton.Raycast(ray, out hit, 100)){
 					if(isChallenge) yield break;
 		//tienda?????? botton!!!!!
-					if(isStoreAvalible){
+					if(isStoreAvalible && storeCam){
 						yield return null;yield return null;
 						storeCam.enabled = true;
 						cam2d.enabled = false;
@@ -423,7 +427,7 @@ public class selectMundoBRIVOLIO : MonoBehaviour {
 					if(isChallenge) yield break;
 
 		//tienda?????? botton!!!!!
-					if(isStoreAvalible){
+					if(isStoreAvalible && storeCam){
 						yield return null;yield return null;
 						storeCam.enabled = true;
 						cam2d.enabled = false;
