@@ -222,7 +222,7 @@ public class Principalmanager : MonoBehaviour
                     }
                     else
                     {
-                        if (this.isStoreAvalible)
+                        if (this.isStoreAvalible && (bool)this.storeCam)
                         {
                             yield return null;
                             yield return null;
@@ -293,7 +293,7 @@ public class Principalmanager : MonoBehaviour
                 }
                 if (((GUIElement) this.storeButton).HitTest((Vector3) Input.mousePosition))
                 {
-                    if (this.isStoreAvalible)
+                    if (this.isStoreAvalible && (bool)this.storeCam)
                     {
                             yield return null;
                         yield return null;
@@ -435,7 +435,7 @@ public class Principalmanager : MonoBehaviour
                         }
                         else
                         {
-                            if (this.isStoreAvalible)
+                            if (this.isStoreAvalible && (bool)this.storeCam)
                             {
                                 yield return null;
                                 yield return null;
@@ -509,7 +509,7 @@ public class Principalmanager : MonoBehaviour
                     }
                     if (((GUIElement) this.storeButton).HitTest((Vector3) touch.position))
                     {
-                        if (this.isStoreAvalible)
+                        if (this.isStoreAvalible && (bool)this.storeCam)
                         {
                           yield return null;
                         yield return null;
