@@ -104,7 +104,6 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		setPitch();
 		if (foxRunner.isChoqueMalo3)
 		{
@@ -124,7 +123,7 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 			animationTarget.CrossFade("malo1_golpeb", 0.02f);
 			stopSuelo();
 		}
-		else if (foxRunner.placaje == flag)
+		else if (foxRunner.placaje)
 		{
 			stopSuelo();
 		}
@@ -190,7 +189,6 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 
 	public virtual void playSuelo()
 	{
-		bool flag = true;
 		if (foxRunner.madera != 0)
 		{
 			if (pisadasHierva.isPlaying)
@@ -237,7 +235,7 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 				pisadasTierra.Play();
 			}
 		}
-		else if (scene == 1 && foxRunner.grass == flag)
+		else if (scene == 1 && foxRunner.grass)
 		{
 			if (pisadasMadera.isPlaying)
 			{
@@ -283,7 +281,7 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 				pisadasAsfalto.Play();
 			}
 		}
-		else if (scene == 2 && foxRunner.deslizando == flag && !foxRunner.rugby)
+		else if (scene == 2 && foxRunner.deslizando && !foxRunner.rugby)
 		{
 			if (pisadasMadera.isPlaying)
 			{
@@ -306,7 +304,7 @@ public class AnimationFox : UnityEngine.MonoBehaviour
 				pisadasAgua.Play();
 			}
 		}
-		else if (scene == 2 && foxRunner.rugby == flag)
+		else if (scene == 2 && foxRunner.rugby)
 		{
 			if (pisadasMadera.isPlaying)
 			{

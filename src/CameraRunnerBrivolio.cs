@@ -103,7 +103,6 @@ public class CameraRunnerBrivolio : MonoBehaviour
 
     public virtual IEnumerator CheckMissions()
     {
-        bool mbool = true;
         bool loop = true;
 
         genericMision mission03 = null;

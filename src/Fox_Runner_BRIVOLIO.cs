@@ -316,7 +316,6 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	public bool inAvalancha;
 	
 	public override void Update () {
-		var isTrue = true;
 		
 		if(placajeFOV)
 			return;
@@ -344,7 +343,7 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	    if(  railDistancia*Time.deltaTime < (30f - 3f)*Time.deltaTime )
 	    	inCurva = true;
 	   	if( inCurva ){
-	    	if( firstCurva == isTrue ){
+	    	if( firstCurva ){
 				curva = nextPosition;
 				firstCurva = false;
 				mdistance = (nextNextPosition - nextPosition).sqrMagnitude;
@@ -379,7 +378,6 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	}
 	
 	public override void move(){
-		var isTrue = true;
 		
 		if( waitInit < 1.2f )
 			waitInit += Time.deltaTime;
@@ -430,7 +428,7 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 		}
 		movementDir.x = movementDir.x + corrienteAire;
 		
-		if( waitInit < 1 || invalidateControlls == isTrue )
+		if( waitInit < 1 || invalidateControlls )
 			movementDir.x = 0;
 		
 		if( inAvalancha )
@@ -488,18 +486,18 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 		}
 		
 		// Si estamos invalidados de controles paramos el salto y agacharse
-		if( invalidateControlls == isTrue ){
+		if( invalidateControlls ){
 			saltarB = false;
 			agacharseB = false;
 		}
 		
 		// Si hay invalidado el salto, lo ponemos en false
-		if( invalidateSalto == isTrue ){
+		if( invalidateSalto ){
 			saltarB = false;
 		}
 
 		// Si hay invalidado el agacharse, lo ponemos en false
-		if( invalidateAgacho == isTrue ){
+		if( invalidateAgacho ){
 			agacharseB = false;
 		}
 		
@@ -557,7 +555,7 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 		
 		// 4.5 Boost hability
 		if( isTurboAvalible){
-			if( (boostStateBRIVOLIO || forceBoost == isTrue) && !invalidateBoost){
+			if( (boostStateBRIVOLIO || forceBoost) && !invalidateBoost){
 				if( !turbing ){
 						if(boostPart){
 							boostPart.SetActiveRecursively(true);
@@ -570,7 +568,7 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 				speed = original_speed * 1.7f;
 				StartCoroutine(acelerateField());
 			}else{
-				if( turbing == isTrue ){
+				if( turbing ){
 						if(boostPart){
 							boostPart.SetActiveRecursively(false);
 							turboEffect.SetActiveRecursively(false);
@@ -617,7 +615,7 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	 	finalMovement.y = -0.4f;
 		
 		// 6.5 Si estamos en placaje, tiene que venir recto
-		if( placaje == isTrue ){
+		if( placaje ){
 			finalMovement.x = 0;
 			finalMovement.z = 0;
 		}
@@ -655,10 +653,9 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	}
 
 	public override IEnumerator waitToPlayLoop(){
-		var isTrue = true;
 		while( turboInSound.isPlaying )
 			yield return null;
-		if( turbing == isTrue )
+		if( turbing )
 	 		turboLoopSound.Play();
 	}
 		
@@ -691,14 +688,13 @@ public class FoxfRunnerBrivolio : FoxfRunner {
 	private bool loopLanzaBolas = false;
 	
 	public override IEnumerator lanzaBolasMode(){
-		var isTrue = true;
 		dontChangeTrack = true;
 		loopLanzaBolas = true;
 		var currentBall = 0;
 		
 		yield return new WaitForSeconds(6.4f);
 		while( loopLanzaBolas){
-			while( placaje == isTrue )
+			while( placaje )
 				yield return null;
 			
 		    animScriptBrivolio.lanzaBola();

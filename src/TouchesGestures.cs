@@ -81,7 +81,6 @@ public class TouchesGestures : MonoBehaviour {
 		
 	}
 	public virtual void Update () {
-		bool V = true;
 		
 		int count = Input.touchCount;
 		
@@ -118,7 +117,7 @@ public class TouchesGestures : MonoBehaviour {
 					rel.x = theTouch.position.x - mLastTouch.x;
 					rel.y = theTouch.position.y - mLastTouch.y;
 					
-					if(rel.y*aspect < -20 && firstDown == V)
+					if(rel.y*aspect < -20 && firstDown)
 					{
 						
 						boostState = false;
@@ -132,7 +131,7 @@ public class TouchesGestures : MonoBehaviour {
 						StartCoroutine(waitEndFrameSLIDE());
 					}
 						
-					if(rel.y*aspect > 20 && firstDown == V)
+					if(rel.y*aspect > 20 && firstDown)
 					{
 							
 						boostState = false;

@@ -69,7 +69,6 @@ public class TouchesGestures2 : MonoBehaviour {
 		
 	}
 	public virtual void Update () {
-		bool V = true;
 		
 		int count = Input.touchCount;
 		
@@ -107,7 +106,7 @@ public class TouchesGestures2 : MonoBehaviour {
 					rel.y = theTouch.position.y - mLastTouch.y;
 
 					
-					if(rel.x < -40 && firstDown == V)
+					if(rel.x < -40 && firstDown)
 					{
 						
 						boostState = false;

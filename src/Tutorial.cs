@@ -72,7 +72,6 @@ public class Tutorial : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool T=true;
 		
 		if(desectiveMove){
 			float accelerationX = Input.acceleration.x;
@@ -89,12 +88,12 @@ public class Tutorial : MonoBehaviour {
 			}
 		}
 		
-		if(desactiveSalto == true && foxRunner.saltando == T){
+		if(desactiveSalto == true && foxRunner.saltando){
 			saltoTransform.gameObject.SetActiveRecursively(false);
 			desactiveSalto = false;
 		}
 		
-		if(desactiveDesliz == true && foxRunner.isDown == T){
+		if(desactiveDesliz == true && foxRunner.isDown){
 			deslizTransform.gameObject.SetActiveRecursively(false);
 			desactiveDesliz = false;
 			foxRunner.invalidateBoost = false;

@@ -11,9 +11,8 @@ public class anuncioTide : MonoBehaviour {
 	}
 	
 	public virtual void  OnEnable (){
-		bool mBool = true;
 		transform.renderer.enabled = false;
-		if(firstTime == mBool)
+		if(firstTime)
 			StartCoroutine(waitAndPlay());
 		else
 			firstTime = true;

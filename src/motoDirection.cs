@@ -167,7 +167,6 @@ public class motoDirection : MonoBehaviour
 	
 	public IEnumerator detroyMalo()
 	{
-		bool a = true;
 		motoSound.Stop();
 		xplosionSound.Play();
 		dontLanzar = true;
@@ -186,7 +185,7 @@ public class motoDirection : MonoBehaviour
 		
 		
 		// BRIVOLIO GLOBAL, all does happen here!!!
-		if(isGlobalMode == a && globalScoreBRIVOLIO.tutoMalo02 == 0)
+		if(isGlobalMode && globalScoreBRIVOLIO.tutoMalo02 == 0)
 		{
 			globalScoreBRIVOLIO.tutoMalo02 = 1;
 			Time.timeScale = 0.01f;
@@ -212,11 +211,10 @@ public class motoDirection : MonoBehaviour
 	
 	public IEnumerator mUpdate()
 	{
-		bool ckz = true;
 		loop = true;
 		while(loop)
 		{
-			while(foxRunner.placaje == ckz)
+			while(foxRunner.placaje)
 				yield return null;
 			
 			float mDistance = rail.InverseTransformPoint(this.transform.position).z;
