@@ -98,7 +98,7 @@ public class BuildScripts : MonoBehaviour
 			transform.parent = this.actualObject.transform;
 
             //PUT REFERENCE POINTS
-			if (!((UnityEngine.Object)this.actualObject).name.Contains("UPDO"))
+			if (!this.actualObject.name.Contains("UPDO"))
 			{
 				gameObject = new GameObject(@RuntimeServices.op_Addition("point", this.number_zeros(this.numPoint, 3)));
 				gameObject.transform.position = this.actualObject.transform.Find("refcentro").position;
@@ -174,7 +174,7 @@ public class BuildScripts : MonoBehaviour
 			ref1.parent = this.actualObject.transform;
 
             //PUT REFERENCE POINTS
-			if (!((UnityEngine.Object)this.actualObject).name.Contains("UPDO"))
+			if (!this.actualObject.name.Contains("UPDO"))
 			{
 				tempPoint = new GameObject(@RuntimeServices.op_Addition("point", this.number_zeros(this.numPoint, 3)));
 				tempPoint.transform.position = this.actualObject.transform.Find("refcentro").position;

@@ -144,7 +144,7 @@ public class DistanceRunned : MonoBehaviour
 
 	public virtual void desactivateChild(Transform parent)
 	{
-		var enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator((object)parent);
+		var enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(parent);
 		Transform transform = default(Transform);
 		while (enumerator.MoveNext())
 		{

@@ -56,7 +56,7 @@ public class eb : MonoBehaviour
         actualObject.transform.rotation = Quaternion.identity;
         actualObject.transform.parent = (Transform) null;
         mCamRun.allocatePoints();
-        GameObject gameObject1 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+        GameObject gameObject1 = new GameObject("point" + this.number_zeros(this.numPoint, 3));
         gameObject1.transform.position = actualObject.transform.Find("refcentro").position;
         gameObject1.transform.parent = (Transform) pointsToGo.transform;
         numPoint = checked (numPoint + 1);
@@ -103,24 +103,24 @@ public class eb : MonoBehaviour
             ref1.parent = this.actualObject.transform;
             if (!this.actualObject.name.Contains("UPDO"))
             {
-                GameObject gameObject3 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));                gameObject3.transform.position = this.actualObject.transform.Find("refcentro").position;
+                GameObject gameObject3 = new GameObject("point" + this.number_zeros(this.numPoint, 3));                gameObject3.transform.position = this.actualObject.transform.Find("refcentro").position;
                 gameObject3.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
             }
             else
             {
-                GameObject gameObject4 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));                gameObject4.transform.position = this.actualObject.transform.Find("refcentro1").position;
+                GameObject gameObject4 = new GameObject("point" + this.number_zeros(this.numPoint, 3));                gameObject4.transform.position = this.actualObject.transform.Find("refcentro1").position;
                 gameObject4.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
-                GameObject gameObject5 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));                gameObject5.transform.position = this.actualObject.transform.Find("refcentro2").position;
+                GameObject gameObject5 = new GameObject("point" + this.number_zeros(this.numPoint, 3));                gameObject5.transform.position = this.actualObject.transform.Find("refcentro2").position;
                 gameObject5.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
-                GameObject gameObject6 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+                GameObject gameObject6 = new GameObject("point" + this.number_zeros(this.numPoint, 3));
                 gameObject6.transform.position = this.actualObject.transform.Find("refcentro3").position;
                 gameObject6.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
             }
-            GameObject gameObject7 = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+            GameObject gameObject7 = new GameObject("point" + this.number_zeros(this.numPoint, 3));
             gameObject7.transform.position = this.actualObject.transform.Find("ref2").position;
             gameObject7.transform.parent = (Transform) this.pointsToGo.transform;
             this.numPoint = checked (this.numPoint + 1);
@@ -161,31 +161,31 @@ public class eb : MonoBehaviour
             this.actualObject.transform.parent = (Transform) null;
             ref1.parent = this.actualObject.transform;
             if (!this.actualObject.name.Contains("UPDO")) {
-                gameObject = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+                gameObject = new GameObject("point" + this.number_zeros(this.numPoint, 3));
                 gameObject.transform.position = this.actualObject.transform.Find("refcentro").position;
                 gameObject.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
             }
             else {
-                gameObject = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+                gameObject = new GameObject("point" + this.number_zeros(this.numPoint, 3));
                 gameObject.transform.position = this.actualObject.transform.Find("refcentro1").position;
                 gameObject.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
-                gameObject = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+                gameObject = new GameObject("point" + this.number_zeros(this.numPoint, 3));
                 gameObject.transform.position = this.actualObject.transform.Find("refcentro2").position;
                 gameObject.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
-                gameObject = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+                gameObject = new GameObject("point" + this.number_zeros(this.numPoint, 3));
                 gameObject.transform.position = this.actualObject.transform.Find("refcentro3").position;
                 gameObject.transform.parent = (Transform) this.pointsToGo.transform;
                 this.numPoint = checked (this.numPoint + 1);
             }
-            gameObject = new GameObject("point" + (object) this.number_zeros((object) this.numPoint, 3));
+            gameObject = new GameObject("point" + this.number_zeros(this.numPoint, 3));
             gameObject.transform.position = this.actualObject.transform.Find("ref2").position;
             gameObject.transform.parent = (Transform) this.pointsToGo.transform;
             this.numPoint = checked (this.numPoint + 1);
             if (i != 7) this.mCamRun.setReMovablePoint(this.numPoint);
-            yield return (object) new WaitForSeconds(0.1f);
+            yield return new WaitForSeconds(0.1f);
         }
     }
 
@@ -193,22 +193,22 @@ public class eb : MonoBehaviour
     {
         GameObject gameObject;
         gameObject = null;
-        yield return (object) new WaitForSeconds((float) 1);
+        yield return new WaitForSeconds(1);
         object obj = this.currentTracks.Shift();
         if (! (obj is GameObject))
             obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
         gameObject = (GameObject) obj;
         if (gameObject.CompareTag("bs01"))
         {
-            this.tracksA.Add((object) gameObject);
+            this.tracksA.Add(gameObject);
         }
         else if (gameObject.CompareTag("bs02"))
         {
-            this.tracksB.Add((object) gameObject);
+            this.tracksB.Add(gameObject);
         }
         else if (gameObject.CompareTag("bs03"))
         {
-            this.tracksC.Add((object) gameObject);
+            this.tracksC.Add(gameObject);
         }
         gameObject.SetActiveRecursively(false);
     }    
@@ -281,7 +281,7 @@ public class eb : MonoBehaviour
             gameObject = (GameObject) item;
             ((CollectionBase) this.tracksC).RemoveAt(index);
         }
-        this.currentTracks.Add((object) gameObject);
+        this.currentTracks.Add(gameObject);
         gameObject.SetActiveRecursively(true);
         return gameObject;
     }    

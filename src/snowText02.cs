@@ -15,7 +15,7 @@ public class snowText02 : MonoBehaviour
 
     public virtual void Start()
     {
-        this.text1 = (TextMesh) ((Component) this).GetComponent(typeof(TextMesh));
+        this.text1 = (TextMesh) this.GetComponent(typeof(TextMesh));
         this.automaticBreakLIne = true;
         GameObject gameObject = GameObject.FindGameObjectWithTag("ScoreGlobalBRIVOLIO");
         if ((bool) gameObject)
@@ -27,7 +27,7 @@ public class snowText02 : MonoBehaviour
                 this.globalScoreBRIVOLIO.language == 1)
             {
                 var shader = Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-                var font = (Font) UnityEngine.Object.Instantiate((UnityEngine.Object) (Font) Resources.Load(
+                var font = (Font) UnityEngine.Object.Instantiate(Resources.Load(
                     "CustomChino", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.5f;
@@ -41,7 +41,7 @@ public class snowText02 : MonoBehaviour
             if (Application.systemLanguage == SystemLanguage.Japanese || this.globalScoreBRIVOLIO.language == 2)
             {
                 var shader = Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-                var font = (Font) UnityEngine.Object.Instantiate((UnityEngine.Object) (Font) Resources.Load(
+                var font = (Font) UnityEngine.Object.Instantiate(Resources.Load(
                     "CustomJapo", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;
@@ -55,7 +55,7 @@ public class snowText02 : MonoBehaviour
             if (Application.systemLanguage == SystemLanguage.Korean || this.globalScoreBRIVOLIO.language == 3)
             {
                 var shader = Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-                var font = (Font) UnityEngine.Object.Instantiate((UnityEngine.Object) (Font) Resources.Load(
+                var font = (Font) UnityEngine.Object.Instantiate(Resources.Load(
                     "CustomKorean", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;
@@ -69,7 +69,7 @@ public class snowText02 : MonoBehaviour
             if (Application.systemLanguage == SystemLanguage.Russian || this.globalScoreBRIVOLIO.language == 4)
             {
                 var shader = Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-                var font = (Font) UnityEngine.Object.Instantiate((UnityEngine.Object) (Font) Resources.Load(
+                var font = (Font) UnityEngine.Object.Instantiate(Resources.Load(
                     "CustomRuso", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;

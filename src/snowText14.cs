@@ -31,7 +31,7 @@ public class snowText14 : UnityEngine.MonoBehaviour
 			if (UnityEngine.PlayerPrefs.GetString("language") == "zh-Hant" || UnityEngine.PlayerPrefs.GetString("language") == "zh-Hans" || UnityEngine.Application.systemLanguage == UnityEngine.SystemLanguage.Chinese || globalScoreBRIVOLIO.language == 1)
 			{
 				shader = UnityEngine.Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-				font = (UnityEngine.Font) UnityEngine.Object.Instantiate((UnityEngine.Object) UnityEngine.Resources.Load("CustomChino", typeof(UnityEngine.Font)));
+				font = (UnityEngine.Font) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("CustomChino", typeof(UnityEngine.Font)));
 				text1.font = font;
 				text1.characterSize = 1.5f;
 				text1.transform.renderer.material = font.material;
@@ -42,7 +42,7 @@ public class snowText14 : UnityEngine.MonoBehaviour
 			if (UnityEngine.Application.systemLanguage == UnityEngine.SystemLanguage.Japanese || globalScoreBRIVOLIO.language == 2)
 			{
 				shader = UnityEngine.Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-				font = (UnityEngine.Font) UnityEngine.Object.Instantiate((UnityEngine.Object) UnityEngine.Resources.Load("CustomJapo", typeof(UnityEngine.Font)));
+				font = (UnityEngine.Font) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("CustomJapo", typeof(UnityEngine.Font)));
 				text1.font = font;
 				text1.characterSize = 1.17f;
 				text1.transform.renderer.material = font.material;
@@ -53,7 +53,7 @@ public class snowText14 : UnityEngine.MonoBehaviour
 			if (UnityEngine.Application.systemLanguage == UnityEngine.SystemLanguage.Korean || globalScoreBRIVOLIO.language == 3)
 			{
 				shader = UnityEngine.Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-				font = (UnityEngine.Font) UnityEngine.Object.Instantiate((UnityEngine.Object) UnityEngine.Resources.Load("CustomKorean", typeof(UnityEngine.Font)));
+				font = (UnityEngine.Font) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("CustomKorean", typeof(UnityEngine.Font)));
 				text1.font = font;
 				text1.characterSize = 1.3f;
 				text1.transform.renderer.material = font.material;
@@ -64,7 +64,7 @@ public class snowText14 : UnityEngine.MonoBehaviour
 			if (UnityEngine.Application.systemLanguage == UnityEngine.SystemLanguage.Russian || globalScoreBRIVOLIO.language == 4)
 			{
 				shader = UnityEngine.Shader.Find("ZallaNia/Mobile/GUIFont-NonOverlay");
-				font = (UnityEngine.Font) UnityEngine.Object.Instantiate((UnityEngine.Object) UnityEngine.Resources.Load("CustomRuso", typeof(UnityEngine.Font)));
+				font = (UnityEngine.Font) UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("CustomRuso", typeof(UnityEngine.Font)));
 				text1.font = font;
 				text1.characterSize = 1.3f;
 				text1.transform.renderer.material = font.material;
