@@ -73,7 +73,7 @@ public class pauseMenuBRIVOLIO : MonoBehaviour {
 		}
 		cam2d = (Camera)GameObject.FindWithTag("GUICam").GetComponent(typeof(Camera));
 		camRunner = (CameraRunnerBrivolio)((Transform)GameObject.FindGameObjectWithTag("RailCam").transform).GetComponent(typeof(CameraRunnerBrivolio));
-		textMissions = (MissionsTexts)((Component)transform).GetComponent(typeof(MissionsTexts));
+		textMissions = (MissionsTexts)transform.GetComponent(typeof(MissionsTexts));
 		isMobile = false;
 		if(Application.platform == RuntimePlatform.IPhonePlayer)
 		{
@@ -83,7 +83,7 @@ public class pauseMenuBRIVOLIO : MonoBehaviour {
 		{
 			isMobile = true;
 		}
-		anim = (Animation)((Component)transform).GetComponent(typeof(Animation));
+		anim = (Animation)transform.GetComponent(typeof(Animation));
 		GameObject globalBRIVOLIO;
 		globalBRIVOLIO = GameObject.FindGameObjectWithTag("ScoreGlobalBRIVOLIO");
 		if(globalBRIVOLIO)
@@ -817,7 +817,7 @@ public class pauseMenuBRIVOLIO : MonoBehaviour {
 			child = (Transform)(((o_1 as Transform)) ?? Boo.Lang.Runtime.RuntimeServices.Coerce(o_1, typeof(Transform)));
 			desactivateChild(child);
 		}
-		((Component)parent).gameObject.active = false;
+		parent.gameObject.active = false;
 	}
 
 	public virtual void desActivatePause()

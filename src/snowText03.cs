@@ -31,9 +31,9 @@ public class snowText03 : MonoBehaviour
                     "CustomChino", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.5f;
-                ((Component) this.text1.transform).renderer.material = font.material;
-                ((Component) this.text1.transform).renderer.material.shader = shader;
-                ((Component) this.text1.transform).renderer.material.SetColor("_Color",
+                this.text1.transform.renderer.material = font.material;
+                this.text1.transform.renderer.material.shader = shader;
+                this.text1.transform.renderer.material.SetColor("_Color",
                     new Color(0.654f, 0.29f, 0.0f, (float) byte.MaxValue));
                 this.automaticBreakLIne = false;
             }
@@ -45,9 +45,9 @@ public class snowText03 : MonoBehaviour
                     "CustomJapo", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;
-                ((Component) this.text1.transform).renderer.material = font.material;
-                ((Component) this.text1.transform).renderer.material.shader = shader;
-                ((Component) this.text1.transform).renderer.material.SetColor("_Color",
+                this.text1.transform.renderer.material = font.material;
+                this.text1.transform.renderer.material.shader = shader;
+                this.text1.transform.renderer.material.SetColor("_Color",
                     new Color(0.654f, 0.29f, 0.0f, (float) byte.MaxValue));
                 this.automaticBreakLIne = false;
             }
@@ -59,9 +59,9 @@ public class snowText03 : MonoBehaviour
                     "CustomKorean", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;
-                ((Component) this.text1.transform).renderer.material = font.material;
-                ((Component) this.text1.transform).renderer.material.shader = shader;
-                ((Component) this.text1.transform).renderer.material.SetColor("_Color",
+                this.text1.transform.renderer.material = font.material;
+                this.text1.transform.renderer.material.shader = shader;
+                this.text1.transform.renderer.material.SetColor("_Color",
                     new Color(0.654f, 0.29f, 0.0f, (float) byte.MaxValue));
                 this.automaticBreakLIne = false;
             }
@@ -73,9 +73,9 @@ public class snowText03 : MonoBehaviour
                     "CustomRuso", typeof(Font)));
                 this.text1.font = font;
                 this.text1.characterSize = 1.3f;
-                ((Component) this.text1.transform).renderer.material = font.material;
-                ((Component) this.text1.transform).renderer.material.shader = shader;
-                ((Component) this.text1.transform).renderer.material.SetColor("_Color",
+                this.text1.transform.renderer.material = font.material;
+                this.text1.transform.renderer.material.shader = shader;
+                this.text1.transform.renderer.material.SetColor("_Color",
                     new Color(0.654f, 0.29f, 0.0f, (float) byte.MaxValue));
                 this.automaticBreakLIne = false;
             }
