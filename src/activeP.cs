@@ -28,16 +28,10 @@ public class activeP : MonoBehaviour
         yield return null;
         yield return null;
         Vector3 pos = this.activePest.position;
-        float fp = this.activePest.position.z - 2;
-        float fz;
-        fz = fp;
-        pos.z = fz;
+        pos.z -= 2;
         this.activePest.position = pos;
         Vector3 posLista = ((BPestana) this.activePest.GetComponent(typeof(BPestana))).mLista.position;
-        float fl = ((BPestana) this.activePest.GetComponent(typeof(BPestana))).mLista.position.x - 200;
-        float fx;
-        fx = fl;
-        posLista.x = fx;
+        posLista.x -= 200;
         ((BPestana) this.activePest.GetComponent(typeof(BPestana))).mLista.position = posLista;
         ((guiScrollList) GameObject.Find("scrollTouch").GetComponent(typeof(guiScrollList))).StartCoroutine(((guiScrollList) GameObject.Find("scrollTouch").GetComponent(typeof(guiScrollList))).setUpLista());
     }

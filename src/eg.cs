@@ -263,11 +263,9 @@ public class eg : MonoBehaviour
         if (trackType == 1)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-            bool foo = tracksA[num] == null;
-            while (foo)
+            while (tracksA[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-                foo = tracksA[num] == null;
             }
             gameObject = tracksA[num];
             tracksA[num] = null;
@@ -275,11 +273,9 @@ public class eg : MonoBehaviour
         else if (trackType == 2)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-            bool foo = tracksA[num] == null;
-            while (foo)
+            while (tracksA[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-                foo = tracksA[num] == null;
             }
             gameObject = tracksA[num];
             tracksA[num] = null;
@@ -287,11 +283,9 @@ public class eg : MonoBehaviour
         else if (trackType == 3)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-            bool foo = tracksA[num] == null;
-            while (foo)
+            while (tracksA[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksALenght);
-                foo = tracksA[num] == null;
             }
             gameObject = tracksA[num];
             tracksA[num] = null;
@@ -299,11 +293,9 @@ public class eg : MonoBehaviour
         else if (trackType == 4)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksBLenght);
-            bool foo = tracksB[num] == null;
-            while (foo)
+            while (tracksB[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksBLenght);
-                foo = tracksB[num] == null;
             }
             gameObject = tracksB[num];
             tracksB[num] = null;
@@ -311,11 +303,9 @@ public class eg : MonoBehaviour
         else if (trackType == 5)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksBLenght);
-            bool foo = tracksB[num] == null;
-            while (foo)
+            while (tracksB[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksBLenght);
-                foo = tracksB[num] == null;
             }
             gameObject = tracksB[num];
             tracksB[num] = null;
@@ -323,11 +313,9 @@ public class eg : MonoBehaviour
         else if (trackType == 6)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-            bool foo = tracksC[num] == null;
-            while (foo)
+            while (tracksC[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-                foo = tracksC[num] == null;
             }
             gameObject = tracksC[num];
             tracksC[num] = null;
@@ -335,11 +323,9 @@ public class eg : MonoBehaviour
         else if (trackType == 7)
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-            bool foo = tracksC[num] == null;
-            while (foo)
+            while (tracksC[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-                foo = tracksC[num] == null;
             }
             gameObject = tracksC[num];
             tracksC[num] = null;
@@ -347,11 +333,9 @@ public class eg : MonoBehaviour
         else
         {
             num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-            bool foo = tracksC[num] == null;
-            while (foo)
+            while (tracksC[num] == null)
             {
                 num = Mathf.FloorToInt(UnityEngine.Random.value * (float)tracksCLenght);
-                foo = tracksC[num] == null;
             }
             gameObject = tracksC[num];
             tracksC[num] = null;
@@ -365,8 +349,7 @@ public class eg : MonoBehaviour
         int num = 0;
         for (num = 0; num < tracksALenght; num++)
         {
-            bool foo = tracksA[num] == null;
-            if (foo)
+            if (tracksA[num] == null)
             {
                 tracksA[num] = mGameObject;
                 break;
@@ -379,8 +362,7 @@ public class eg : MonoBehaviour
         int num = 0;
         for (num = 0; num < tracksBLenght; num++)
         {
-            bool foo = tracksB[num] == null;
-            if (foo)
+            if (tracksB[num] == null)
             {
                 tracksB[num] = mGameObject;
                 break;
@@ -393,8 +375,7 @@ public class eg : MonoBehaviour
         int num = 0;
         for (num = 0; num < tracksCLenght; num++)
         {
-            bool foo = tracksC[num] == null;
-            if (foo)
+            if (tracksC[num] == null)
             {
                 tracksC[num] = mGameObject;
                 break;
@@ -407,8 +388,7 @@ public class eg : MonoBehaviour
         int num = 0;
         for (num = 0; num < currentTracksLenght; num++)
         {
-            bool foo = currentTracks[num] == null;
-            if (foo)
+            if (currentTracks[num] == null)
             {
                 currentTracks[num] = mGameObject;
                 break;
