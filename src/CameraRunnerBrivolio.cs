@@ -1079,9 +1079,9 @@ public class CameraRunnerBrivolio : MonoBehaviour
 
     public virtual IEnumerator ChoqueAndReset()
     {
+        if (mainCamAnim.isPlaying) yield break;
         choque_and_reset++;
         if (choque_and_reset > 1) yield break;
-        if (mainCamAnim.isPlaying) yield break;
 
         foxRunner.placaje = true;
         GameObject exclamationGO = GameObject.FindWithTag("excl01");

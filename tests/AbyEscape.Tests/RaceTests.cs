@@ -45,6 +45,16 @@ namespace AbyEscape.Tests {
 		}
 
 		[Fact]
+		public void ACrashWhileTheCameraStillPlaysIsHandledOnceItEnds() {
+			Game.Start("Bosque01Batch", ("firstTime", 5));
+			Animation cam = GameObject.FindWithTag("gameCam").animation;
+			cam["shake"].length = 28; // still playing when the fox first crashes at 232 m
+			cam.Play("shake");
+			Engine.Run(38);
+			Assert.True(Game.Find<DieWindow>("CrackedScreen").isDie);
+		}
+
+		[Fact]
 		public void ABetterRecordIsKept() {
 			RaceToDeath(("maxDistance01BRIVOLIO", 5000));
 			Assert.Equal(5000, PlayerPrefs.GetInt("maxDistance01BRIVOLIO"));
