@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class toSelectMudnoBRIVOLIO : MonoBehaviour {
+public class toSelectMundoBRIVOLIO : MonoBehaviour {
 
 	private GameObject scoreGO;
 	private ScoreManagerGlobal scoreGlobal;
